@@ -1,0 +1,135 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+
+namespace QuaveZa
+{
+    public partial class EthernetSet : UserControl
+    {
+        QuaveZa fm;
+
+        public EthernetSet()
+        {
+            InitializeComponent();
+        }
+
+        private void EthernetSet_ParentChanged(object sender, EventArgs e)
+        {
+            // fm is only set once the control sits on a form; the buttons use it.
+            fm = (QuaveZa)this.FindForm();
+        }
+
+        private static int ParseOctet(string text)
+        {
+            int value;
+            // Empty or non-numeric text gives -1, so neither the cap nor the zero rule fires and
+            // an empty box stays empty.
+            return int.TryParse(text, out value) ? value : -1;
+        }
+
+        private void tbIPaddresss_TextChanged(object sender, EventArgs e)
+        {
+            // Any change in one box rechecks all four boxes. Assigning Text raises TextChanged
+            // again, but the new value is in range, so it stops after one pass.
+            if (ParseOctet(this.tbIPaddresss1.Text) > 233)
+                this.tbIPaddresss1.Text = "233";
+            else if (ParseOctet(this.tbIPaddresss1.Text) == 0)
+                this.tbIPaddresss1.Text = "1";
+            if (ParseOctet(this.tbIPaddresss2.Text) > 255)
+                this.tbIPaddresss2.Text = "255";
+            if (ParseOctet(this.tbIPaddresss3.Text) > 255)
+                this.tbIPaddresss3.Text = "255";
+            if (ParseOctet(this.tbIPaddresss4.Text) > 254)
+                this.tbIPaddresss4.Text = "254";
+            else if (ParseOctet(this.tbIPaddresss4.Text) == 0)
+                this.tbIPaddresss4.Text = "1";
+        }
+
+        private void tbIPaddresss_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Key 8 (backspace) is let through so digits can still be deleted.
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != 8)
+            {
+                e.Handled = true;
+            }
+            // Length is read before this key's character is added, so focus moves on the key typed
+            // after the third digit.
+            if (this.tbIPaddresss1.Text.Length == 3 && this.tbIPaddresss1.Focused==true)
+            {
+                this.tbIPaddresss2.Focus();
+                this.tbIPaddresss2.SelectAll();
+            }
+            else if (this.tbIPaddresss2.Text.Length == 3 && this.tbIPaddresss2.Focused == true)
+            {
+                this.tbIPaddresss3.Focus();
+                this.tbIPaddresss3.SelectAll();
+            }
+            else if (this.tbIPaddresss3.Text.Length == 3 && this.tbIPaddresss3.Focused == true)
+            {
+                this.tbIPaddresss4.Focus();
+                this.tbIPaddresss4.SelectAll();
+            }
+        }
+
+        private void btAutoSetID_Click(object sender, EventArgs e)
+        {
+            this.btAutoSetID.Enabled = false;
+
+            System.Security.Cryptography.RNGCryptoServiceProvider Gen = new System.Security.Cryptography.RNGCryptoServiceProvider();
+            byte[] Random = new byte[3];
+            Gen.GetBytes(Random);
+			byte[] bCommand = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x44, 0x00, 0x47, 0x50, 0x50, 0x50, 0x50 };
+            // Bytes 7–9 are the fixed prefix shown as "0-47-50"; bytes 10–12 are random.
+            bCommand[7] = 0;
+            bCommand[8] = 0x47;
+            bCommand[9] = 0x50;
+            bCommand[10] = Random[0];
+            bCommand[11] = Random[1];
+            bCommand[12] = Random[2];
+            fm.externalSendData(bCommand);
+            string MAC = "0-47-50";
+            for (int i = 0; i < 3; i++)
+                MAC += "-" + Random[i].ToString("X").PadLeft(2, '0');
+            this.tbAutoSetID.Text = MAC;
+
+            this.btAutoSetID.Enabled = true;
+        }
+
+        private void btSetIP_Click(object sender, EventArgs e)
+        {
+            this.btSetIP.Enabled = false;
+			byte[] m = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x50, 0x00, 0x00, 0x00, 0x00 };
+            // byte.Parse throws on empty text or values above 255.
+            m[7] = byte.Parse(this.tbIPaddresss1.Text);
+            m[8] = byte.Parse(this.tbIPaddresss2.Text);
+            m[9] = byte.Parse(this.tbIPaddresss3.Text);
+            m[10] = byte.Parse(this.tbIPaddresss4.Text);
+            fm.externalSendData(m);
+            this.btSetIP.Enabled = true;
+        }
+
+        private void btSetRoute_Click(object sender, EventArgs e)
+        {
+            this.btSetRoute.Enabled = false;
+			byte[] m = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x46, 0x00, 0x00, 0x00, 0x00 };
+            m[7] = byte.Parse(this.tbRoute1.Text);
+            m[8] = byte.Parse(this.tbRoute2.Text);
+            m[9] = byte.Parse(this.tbRoute3.Text);
+            m[10] = byte.Parse(this.tbRoute4.Text);
+            fm.externalSendData(m);
+            this.btSetRoute.Enabled = true;
+        }
+
+        private void btSetMask_Click(object sender, EventArgs e)
+        {
+            this.btSetMask.Enabled = false;
+			byte[] m = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x45, 0x00, 0x00, 0x00, 0x00 };
+            m[7] = byte.Parse(this.Mask1.Text);
+            m[8] = byte.Parse(this.Mask2.Text);
+            m[9] = byte.Parse(this.Mask3.Text);
+            m[10] = byte.Parse(this.Mask4.Text);
+            fm.externalSendData(m);
+            this.btSetMask.Enabled = true;
+        }
+    }
+}
