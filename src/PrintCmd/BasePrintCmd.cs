@@ -1,5 +1,4 @@
 using libUsbContorl;
-using DataSetting;
 using System.Windows.Forms;
 namespace PrintCmd
 {

@@ -275,6 +275,7 @@ namespace QuaveZa
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.gbEthernetSetup);
             this.Name = "EthernetSet";
+            this.Load += new System.EventHandler(this.EthernetSet_Load);
             this.ParentChanged += new System.EventHandler(this.EthernetSet_ParentChanged);
             this.gbEthernetSetup.ResumeLayout(false);
             this.gbEthernetSetup.PerformLayout();

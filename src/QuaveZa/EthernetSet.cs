@@ -19,6 +19,13 @@ namespace QuaveZa
             fm = (QuaveZa)this.FindForm();
         }
 
+        private void EthernetSet_Load(object sender, EventArgs e)
+        {
+            // The parent changes before the panel holding this control is on the form, so fm is
+            // taken again once the control is loaded.
+            fm = (QuaveZa)this.FindForm();
+        }
+
         private static int ParseOctet(string text)
         {
             int value;

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using LibUsbAPI;
 using PrintCmd;
-using BarCode;
-using ImageProcessor;
 
 namespace QuaveZa
 {

@@ -110,7 +110,7 @@ namespace QuaveZa
                                                                     };
         private OS_Vision Current_OsVision = OS_Vision.WinXP;
         private List<string> c_UdiskPathList = new List<string>();
-        private byte[] CodePageNum = new byte[] { 
+        public static readonly byte[] CodePageNum = new byte[] { 
                                     0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 0x10, 0x11, 0x12, 0x13, 20, 
                                     0x15, 0x16, 0x17, 0x18, 0x19, 0x1b, 0x1c, 0x1d, 30, 0xff
                                   };

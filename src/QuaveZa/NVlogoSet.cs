@@ -1,0 +1,6 @@
+// PLACEHOLDER
+using System.Windows.Forms;
+namespace QuaveZa
+{
+    public class NVlogoSet : Form { }
+}
