@@ -61,6 +61,7 @@ namespace QuaveZa
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.cBoxSetBlueSpeed = new System.Windows.Forms.ComboBox();
             this.btn_HighSpeed = new System.Windows.Forms.Button();
+            this.waterMarkControl1 = new WaterMarkControl();
             this.gbCheckState.SuspendLayout();
             this.gbNVloge.SuspendLayout();
             this.gb_FontPrintTEST.SuspendLayout();
@@ -376,11 +377,17 @@ namespace QuaveZa
             this.btn_HighSpeed.UseVisualStyleBackColor = true;
             this.btn_HighSpeed.Click += new System.EventHandler(this.btn_HighSpeed_Click);
             // 
+            // waterMarkControl1
+            // 
+            resources.ApplyResources(this.waterMarkControl1, "waterMarkControl1");
+            this.waterMarkControl1.Name = "waterMarkControl1";
+            // 
             // Pin58UserSet
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoValidate = System.Windows.Forms.AutoValidate.EnablePreventFocusChange;
+            this.Controls.Add(this.waterMarkControl1);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.gb58LSet);
             this.Controls.Add(this.gbx_VoiceTest);

@@ -42,7 +42,7 @@ namespace QuaveZa
             byteSend[(byteSend.Length - 2)] = (byte)(this.cbLanguageSet.SelectedIndex);
             // For this series the whole command is replaced, and the index byte written above is
             // discarded. Index 1 sends a final byte of 0x34; any other index sends 0x43.
-            if (fm.PrinterMod_Series == 92274764)
+            if (ReceiptPrintCmd.PrinterMod_Series == 92274764)
             {
                 byteSend = new byte[] { 0x1f, 0x1b, 0x1f, 0x94, 0x05, 0x06, 0x07, 0x08, 0x09, 0x01, 0x43 };
                 if (cbLanguageSet.SelectedIndex == 1)

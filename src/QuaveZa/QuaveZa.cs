@@ -106,7 +106,10 @@ namespace QuaveZa
         private GroupBox gbPrinterMod;
         private CheckBox cbxHandshake;
         private List<string[]> TreeViewString = new List<string[]> { 
-                                                                        new string[] { "泽诺58系列", "默认代码页设置", "打印代码页测试", "语言模式设置", "NV logo 演示", "浓度设置", "USB字符串", "语音功能", "蜂鸣器设置", "蓝牙设置" }
+                                                                        new string[] { "泽诺58系列", "默认代码页设置", "打印代码页测试", "语言模式设置", "NV logo 演示", "浓度设置", "USB字符串", "语音功能", "蜂鸣器设置", "蓝牙设置" },
+                                                                        new string[] { "泽诺76系列", "状态查询", "默认代码页设置", "打印测试", "黑标设置", "打印针检测", "USB字符串", "网络设置" },
+                                                                        new string[] { "泽诺80系列", "状态查询", "默认代码页设置", "打印测试", "纸尽重打设置", "黑标设置", "NV logo 演示", "浓度设置", "语音功能", "USB字符串", "网络设置" },
+                                                                        new string[] { "泽诺票据标签系列", "自检测试", "票据设置", "标签页设置", "USB VID/PID 设置", "字体设置" }
                                                                     };
         private OS_Vision Current_OsVision = OS_Vision.WinXP;
         private List<string> c_UdiskPathList = new List<string>();
@@ -686,7 +689,8 @@ namespace QuaveZa
         /// The model list is filled from Str58Mods, Str76Mods or Str80Mods in
         /// tVSelectPrinter_AfterSelect. The selected index therefore reads the print58, print76 or
         /// print80 table, which must keep the same order. The series is written to
-        /// PrintCmd.ReceiptPrintCmd, not to this form's PrinterMod_Series.
+        /// PrintCmd.ReceiptPrintCmd.PrinterMod_Series, where the self-test text and the 58
+        /// panel's language command read it.
         /// </summary>
         private void cbPrinterMod_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -829,7 +833,7 @@ namespace QuaveZa
 
         private void InfoChange(byte[] info)
         {
-            if (info.Length > 0)
+            if (info.Length == 0)
             {
                 this.timerGetState.Enabled = false;
                 this.b_GetDatastate = false;
@@ -909,8 +913,9 @@ namespace QuaveZa
                         msg += "打印机有纸\r\n";
                     }
                 }
-                this.lbMsgAppend(msg);
+                // The light first: setting it writes the connected message, which the state follows.
                 this.b_PortState = true;
+                this.lbMsgAppend(msg);
                 this.picRefreshAppend();
                 this.timerGetState.Enabled = false;
             }
@@ -2109,6 +2114,8 @@ namespace QuaveZa
                     this.Controls.Remove(this.Pin_R_L_Control);
                     this.Controls.Add(this.Pin58Control);
                     this.Pin58Control.Location = new Point(this.lbConnectPort.Location.X, 75);
+                    // Mono works out a panel's scroll bars only in a layout made once it is on the window.
+                    this.Pin58Control.PerformLayout();
                 }
                 this.Width = this.Pin58Control.Location.X + this.Pin58Control.Width + 20;
                 this.Height = this.Pin58Control.Location.Y + this.Pin58Control.Height + 50;
@@ -2123,6 +2130,7 @@ namespace QuaveZa
                     this.Controls.Remove(this.Pin_R_L_Control);
                     this.Controls.Add(this.Pin76Control);
                     this.Pin76Control.Location = new Point(this.lbConnectPort.Location.X, 75);
+                    this.Pin76Control.PerformLayout();
                 }
                 this.Width = this.Pin76Control.Location.X + this.Pin76Control.Width + 20;
                 this.Height = this.Pin76Control.Location.Y + this.Pin76Control.Height + 50;
@@ -2139,6 +2147,7 @@ namespace QuaveZa
                     this.Controls.Remove(this.Pin_R_L_Control);
                     this.Controls.Add(this.Pin80Control);
                     this.Pin80Control.Location = new Point(this.lbConnectPort.Location.X, 75);
+                    this.Pin80Control.PerformLayout();
                 }
                 this.Width = this.Pin80Control.Location.X + this.Pin80Control.Width + 20;
                 this.Height = this.Pin80Control.Location.Y + this.Pin80Control.Height + 50;
@@ -2153,6 +2162,7 @@ namespace QuaveZa
                     this.Controls.Remove(this.Pin58Control);
                     this.Controls.Add(this.Pin_R_L_Control);
                     this.Pin_R_L_Control.Location = new Point(this.lbConnectPort.Location.X, 75);
+                    this.Pin_R_L_Control.PerformLayout();
                 }
                 this.Width = this.Pin_R_L_Control.Location.X + this.Pin_R_L_Control.Width + 20;
                 this.Height = this.Pin_R_L_Control.Location.Y + this.Pin_R_L_Control.Height + 50;
@@ -2386,7 +2396,7 @@ namespace QuaveZa
             NvCmd[4] = (byte)filename.Length;
             this.SendData2Printer(NvCmd);
 
-            byte[] NvSplit = new byte[] { 0x80, 0x40, 0x30, 0x10, 8, 4, 2, 1 };
+            byte[] NvSplit = new byte[] { 0x80, 0x40, 0x20, 0x10, 8, 4, 2, 1 };
             byte[] bites2write = new byte[] { 0x7f, 0xbf, 0xdf, 0xef, 0xf7, 0xfb, 0xfd, 0xfe };
             uint w = 0;
             uint h = 0;
