@@ -53,11 +53,11 @@ namespace QuaveZa
             // 
             // gbDefaultPage
             // 
-            this.gbDefaultPage.Location = new System.Drawing.Point(0, 55);
+            this.gbDefaultPage.Location = new System.Drawing.Point(0, 95);
             // 
             // gbTest
             // 
-            this.gbTest.Location = new System.Drawing.Point(0, 115);
+            this.gbTest.Location = new System.Drawing.Point(0, 155);
             // 
             // gbx_WrieLess
             // 
@@ -65,11 +65,11 @@ namespace QuaveZa
             // 
             // gbx_USBSerial
             // 
-            this.gbx_USBSerial.Location = new System.Drawing.Point(0, 420);
+            this.gbx_USBSerial.Location = new System.Drawing.Point(0, 460);
             // 
             // gbEthernetSetup
             // 
-            this.gbEthernetSetup.Location = new System.Drawing.Point(0, 475);
+            this.gbEthernetSetup.Location = new System.Drawing.Point(0, 515);
             // 
             // gb76BlackMark
             // 
@@ -83,7 +83,7 @@ namespace QuaveZa
             this.gb76BlackMark.Controls.Add(this.btBegin);
             this.gb76BlackMark.Controls.Add(this.cbCutter);
             this.gb76BlackMark.Controls.Add(this.btPositionTest);
-            this.gb76BlackMark.Location = new System.Drawing.Point(0, 235);
+            this.gb76BlackMark.Location = new System.Drawing.Point(0, 275);
             this.gb76BlackMark.Name = "gb76BlackMark";
             this.gb76BlackMark.Size = new System.Drawing.Size(460, 120);
             this.gb76BlackMark.TabStop = false;
@@ -169,7 +169,7 @@ namespace QuaveZa
             this.gb76PinCheck.Controls.Add(this.lbPrinterMod);
             this.gb76PinCheck.Controls.Add(this.cbPrinterMod);
             this.gb76PinCheck.Controls.Add(this.btCheck76Pin);
-            this.gb76PinCheck.Location = new System.Drawing.Point(0, 360);
+            this.gb76PinCheck.Location = new System.Drawing.Point(0, 400);
             this.gb76PinCheck.Name = "gb76PinCheck";
             this.gb76PinCheck.Size = new System.Drawing.Size(460, 55);
             this.gb76PinCheck.TabStop = false;

@@ -53,7 +53,7 @@ namespace QuaveZa
             this.gbCheckState.Controls.Add(this.btCheckState);
             this.gbCheckState.Location = new System.Drawing.Point(0, 0);
             this.gbCheckState.Name = "gbCheckState";
-            this.gbCheckState.Size = new System.Drawing.Size(460, 50);
+            this.gbCheckState.Size = new System.Drawing.Size(460, 90);
             this.gbCheckState.TabStop = false;
             this.gbCheckState.Text = "状态查询";
             // 
@@ -112,9 +112,9 @@ namespace QuaveZa
             // 
             // lbCheckState
             // 
-            this.lbCheckState.Location = new System.Drawing.Point(10, 20);
+            this.lbCheckState.Location = new System.Drawing.Point(10, 16);
             this.lbCheckState.Name = "lbCheckState";
-            this.lbCheckState.Size = new System.Drawing.Size(330, 20);
+            this.lbCheckState.Size = new System.Drawing.Size(330, 68);
             this.lbCheckState.Text = "";
             // 
             // btCheckState
