@@ -8,7 +8,6 @@
 #include <stdlib.h>
 #include <string.h>
 #include <strings.h>
-#include <ctype.h>
 
 static char *unix_path(const char *path)
 {
@@ -39,8 +38,7 @@ static char *read_all(const char *path)
 /* Length of a line without its line end. */
 static size_t line_len(const char *s)
 {
-    size_t n = strcspn(s, "\r\n");
-    return n;
+    return strcspn(s, "\r\n");
 }
 
 static const char *next_line(const char *s)

@@ -52,29 +52,6 @@ namespace QuaveZa.Tests
         }
 
         [Fact]
-        public void SeriesNodeOpensThePanelAndEachChildNodeHighlightsItsGroup()
-        {
-            using (FormHost host = new FormHost())
-            {
-                host.SelectNode("泽诺58系列");
-                Pin58UserSet panel = FormHost.Field<Pin58UserSet>(host.Form, "Pin58Control");
-                Assert.True(host.Ui(() => panel.Parent == host.Form && panel.Location == new Point(200, 75)));
-                string[] nodes = { "默认代码页设置", "打印代码页测试", "语言模式设置", "NV logo 演示", "浓度设置", "USB字符串", "语音功能", "蜂鸣器设置", "蓝牙设置" };
-                string[] groups = { "gbDefaultPage", "gb_FontPrintTEST", "gbx_LanguageSet", "gbNVloge", "gbDensitySet", "gbx_USBSerial", "gbx_VoiceTest", "gb58LSet", "groupBox1" };
-                GroupBox status = host.Find<GroupBox>("gbCheckState");
-                for (int i = 0; i < nodes.Length; i++)
-                {
-                    host.SelectNode(nodes[i]);
-                    GroupBox g = host.Find<GroupBox>(groups[i]);
-                    Assert.True(host.Ui(() => g.Text == nodes[i] && g.Enabled && g.ForeColor == Color.DarkRed), nodes[i]);
-                    Assert.True(host.Ui(() => !status.Enabled && status.ForeColor == Color.Black), nodes[i]);
-                    // The panel scrolls the group into its view.
-                    Assert.True(host.Ui(() => g.Top >= 0 && g.Bottom <= panel.ClientSize.Height), nodes[i]);
-                }
-            }
-        }
-
-        [Fact]
         public void LanguageModeSendsTheIndexOrTheGp58LCommand()
         {
             using (Printer printer = new Printer())

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace QuaveZa.Tests
 {
-    /// <summary>The 76, 80 and receipt-label panels, as the tree opens them.</summary>
+    /// <summary>The tree, and the 76, 80 and receipt-label panels as it opens them.</summary>
     public class SeriesPanelTests
     {
         private static byte[] A(string s)
@@ -61,19 +61,20 @@ namespace QuaveZa.Tests
             using (FormHost host = new FormHost())
             {
                 TreeView tree = FormHost.Field<TreeView>(host.Form, "tVSelectPrinter");
-                string[] panels = { null, "Pin76Control", "Pin80Control", "Pin_R_L_Control" };
-                for (int i = 1; i < panels.Length; i++)
+                string[] panels = { "Pin58Control", "Pin76Control", "Pin80Control", "Pin_R_L_Control" };
+                for (int i = 0; i < panels.Length; i++)
                 {
                     TreeNode series = host.Ui(() => tree.Nodes[i]);
                     host.Ui(() => tree.SelectedNode = series);
                     UserControl panel = FormHost.Field<UserControl>(host.Form, panels[i]);
-                    Assert.Same(host.Form, host.Ui(() => panel.Parent));
+                    Assert.True(host.Ui(() => panel.Parent == host.Form && panel.Location == new Point(200, 75)), panels[i]);
                     foreach (TreeNode node in host.Ui(() => series.Nodes.Cast<TreeNode>().ToList()))
                     {
                         host.Ui(() => tree.SelectedNode = node);
-                        Assert.True(host.Ui(() => panel.Controls.Cast<Control>()
-                            .SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>()))
-                            .Any(c => c.Text == node.Text && c.Enabled && c.ForeColor == Color.DarkRed)), node.Text);
+                        // Only the group that holds the node's text is lit, and the panel scrolls it into view.
+                        Control[] lit = host.Ui(() => panel.Controls.Cast<Control>().Where(c => c.Enabled && c.ForeColor == Color.DarkRed).ToArray());
+                        Assert.True(lit.Length == 1 && host.Ui(() => (lit[0].Text == node.Text || lit[0].Controls.Cast<Control>().Any(c => c.Text == node.Text))
+                            && lit[0].Top >= 0 && lit[0].Bottom <= panel.ClientSize.Height), node.Text);
                     }
                 }
             }
