@@ -2011,8 +2011,9 @@ namespace QuaveZa
                         msg = "未知代码！！";
                     }
                 }
-                this.lbMsgAppend(msg);
+                // The light first: setting it writes the connected message, which the state follows.
                 this.b_PortState = true;
+                this.lbMsgAppend(msg);
                 this.picRefreshAppend();
             }
         }

@@ -1,8 +1,15 @@
-// The ports as the main window joins them. USB, parallel and driver need the machine prepared by
-// stubs/setup --no-start (device FIFOs, LPT1 in the registry, the CUPS raw queue on port 9100).
+// The ports as the main window joins them. USB, parallel, serial and driver need the machine
+// prepared by stubs/setup --no-start (device FIFOs, LPT1 and COM1 in the registry, the serial
+// line, the CUPS raw queue on port 9100).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace QuaveZa.Tests
@@ -32,6 +39,59 @@ namespace QuaveZa.Tests
                 Task<int> read = device.ReadAsync(buf, 0, buf.Length);
                 Assert.True(read.Wait(5000));
                 return buf.Take(read.Result).ToArray();
+            }
+        }
+
+        /// <summary>Reads from a device until count bytes have come.</summary>
+        private static byte[] Read(Stream device, int count)
+        {
+            List<byte> got = new List<byte>();
+            byte[] buf = new byte[64];
+            while (got.Count < count)
+            {
+                Task<int> read = device.ReadAsync(buf, 0, buf.Length);
+                Assert.True(read.Wait(5000));
+                got.AddRange(buf.Take(read.Result));
+            }
+            return got.ToArray();
+        }
+
+        [Fact]
+        public void SerialPortIsListedProbedAndAnswersTheStatusQuery()
+        {
+            // The printer's end of the stand-in serial line; the program's end is COM1. Unbuffered:
+            // a write through Mono's buffered FileStream sends back what it has read.
+            using (FileStream line = new FileStream("/dev/ttyQZ1", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+            using (FormHost host = new FormHost())
+            {
+                host.SelectNode("泽诺58系列");
+                host.Select("cbPort", 0);
+                ComboBox ports = host.Find<ComboBox>("cbComList");
+                Assert.Contains("COM1", host.Ui(() => ports.Items.Cast<string>().ToArray()));
+                GroupBox serial = host.Find<GroupBox>("gbUartSet");
+                GroupBox model = host.Find<GroupBox>("gbPrinterMod");
+                CheckBox handshake = host.Find<CheckBox>("cbxHandshake");
+                host.Ui(() =>
+                {
+                    Rectangle box = new Rectangle(serial.Left + handshake.Left, serial.Top + handshake.Top, handshake.Width, handshake.Height);
+                    Assert.False(box.IntersectsWith(model.Bounds));
+                    Assert.True(host.Form.ClientRectangle.Contains(model.Bounds) && host.Form.ClientRectangle.Contains(serial.Bounds));
+                });
+                Assert.True(Connect(host, 0), host.StateMessage);
+                host.Click("btn_Reset");
+                Assert.Equal(Reset, Read(line, Reset.Length));
+                host.Ui(() => host.Form.CheckState());
+                Assert.Equal(new byte[] { 0x10, 4, 1 }, Read(line, 3));
+                line.Write(new byte[] { 0x1e }, 0, 1);
+                line.Flush();
+                // Mono's SerialPort never raises DataReceived (README). Once the reply is there,
+                // the test raises it, as SerialPort does on Windows.
+                SerialPort port = FormHost.Field<SerialPort>(host.Form, "serialPort_GP");
+                Assert.True(FormHost.WaitFor(() => port.IsOpen && port.BytesToRead > 0));
+                BindingFlags inside = BindingFlags.Instance | BindingFlags.NonPublic;
+                object received = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs), inside, null, new object[] { SerialData.Chars }, null);
+                typeof(SerialPort).GetMethod("OnDataReceived", inside, null, new[] { typeof(SerialDataReceivedEventArgs) }, null).Invoke(port, new[] { received });
+                Assert.Equal("钱箱都关闭\r\n脱机状态\r\n", host.StateMessage);
             }
         }
 

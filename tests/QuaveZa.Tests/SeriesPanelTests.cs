@@ -96,6 +96,8 @@ namespace QuaveZa.Tests
                 host.Click("btBlackmark");
                 Assert.True(printer.Got(0x1d, 0x54, 0x1d, 0x28, 0x46, 4, 0, 2, 0, 28, 1));
                 host.Click("btPositionTest");
+                // 开始打印 in code page 936, the ANSI code page of Chinese Windows (the tests run in zh_CN.GBK).
+                Assert.True(printer.Got(0xBF, 0xAA, 0xCA, 0xBC, 0xB4, 0xF2, 0xD3, 0xA1, 10));
                 Assert.True(printer.Got(0x1d, 0x54, 0x1d, 12, 13));
                 CheckBox cutter = host.Find<CheckBox>("cbCutter");
                 host.Ui(() => cutter.Checked = true);
