@@ -35,10 +35,7 @@ namespace QuaveZa.Tests
             {
                 Assert.True(Connect(host, port), host.StateMessage);
                 host.Click("btn_Reset");
-                byte[] buf = new byte[64];
-                Task<int> read = device.ReadAsync(buf, 0, buf.Length);
-                Assert.True(read.Wait(5000));
-                return buf.Take(read.Result).ToArray();
+                return Read(device, Reset.Length);
             }
         }
 
