@@ -434,6 +434,7 @@ namespace PrintCmd
             {
                 var logo = new StreamReader(i);          //图片大小
                 var infoLogo = UsefulFunction.DataProcess.StreamToBytes(logo.BaseStream);
+                logo.Close();
                 var NVIndex = infoLogo[28];
                 System.IO.Stream sm = new System.IO.MemoryStream(); //图片创建
                 Image img = Image.FromFile(i);
@@ -451,7 +452,7 @@ namespace PrintCmd
                 double imgTotal = 0;
                 double imgTotalr = 0;
                 double imgTotalg = 0;
-                double len = width * height;
+                double len = img.Width * img.Height;
                 byte[] rgb3 = new byte[width * height / 8];
                 for (int i1 = 0; i1 < img.Width; i1++)
                 {
@@ -464,14 +465,13 @@ namespace PrintCmd
                         R = px.R;
                         G = px.G;
                         B = px.B;
-                        imgTotal += A;
+                        imgTotal += R;
                         imgTotalr += G;
                         imgTotalg += B;
                     }
                 }
-                // The sums are divided by the padded area width*height, not the real pixel count,
-                // so padding lowers the averages. For example, a 50x50 image is divided by 56*56 =
-                // 3136 instead of 2500.
+                // The sums are divided by the real pixel count, not the padded area width*height.
+                // For example, a 50x50 image is divided by 2500, not by 56*56 = 3136.
                 int imgGray = (int)(imgTotal / len);
                 int imgGray1 = (int)(imgTotalr / len);
                 int imgGray2 = (int)(imgTotalg / len);
@@ -498,6 +498,8 @@ namespace PrintCmd
                 };
                 CmdBuff.Add(YHNv);
                 CmdBuff.Add(rgb);
+                b.Dispose();
+                img.Dispose();
             }
             return CmdBuff;
 
@@ -528,7 +530,7 @@ namespace PrintCmd
         {
             List<byte[]> CmdBuff = new List<byte[]>();
             List<byte[]> CmdList1;
-            byte[] resetPrinter = new byte[] { 0x1D, 0x40 };
+            byte[] resetPrinter = new byte[] { 0x1B, 0x40 };
             byte[] setFontB = new byte[] { 0x1C, 0x26 };
             byte[] setFontA = new byte[] { 0x1C, 0x2E };
             CmdBuff.Add(resetPrinter);
@@ -692,6 +694,11 @@ namespace PrintCmd
                 {
                     strPrintWidth = "80毫米";
                     strPrintDensity = "576点/行";
+                }
+                else
+                {
+                    strPrintWidth = "";
+                    strPrintDensity = "";
                 }
                 // Case labels mix values from PRINT58, PRINT76 and PRINT80 cast to uint. The three
                 // enums must never share a value, or this switch stops compiling.
@@ -1289,6 +1296,7 @@ namespace PrintCmd
                     case (uint)Printer_Mod.PRINT76.GP_7645:
                     case (uint)Printer_Mod.PRINT76.GP_7645II:
                     case (uint)Printer_Mod.PRINT76.GP_7645III:
+                    case (uint)Printer_Mod.PRINT76.GP_PRO5:
                         {
                             strPrintSpeed = "4.5 lines/sec";
                             strInternalFont = "FontA(9x9)\n           FontB(7x9)\n           Chinese(16x16)";

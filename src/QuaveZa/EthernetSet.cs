@@ -54,11 +54,14 @@ namespace QuaveZa
 
         private void tbIPaddresss_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Key 8 (backspace) is let through so digits can still be deleted.
+            // Key 8 (backspace) is let through so digits can still be deleted, and it keeps the
+            // focus in its box.
             if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != 8)
             {
                 e.Handled = true;
             }
+            if (e.KeyChar == 8)
+                return;
             // Length is read before this key's character is added, so focus moves on the key typed
             // after the third digit.
             if (this.tbIPaddresss1.Text.Length == 3 && this.tbIPaddresss1.Focused==true)
@@ -85,6 +88,7 @@ namespace QuaveZa
             System.Security.Cryptography.RNGCryptoServiceProvider Gen = new System.Security.Cryptography.RNGCryptoServiceProvider();
             byte[] Random = new byte[3];
             Gen.GetBytes(Random);
+            Gen.Dispose();
 			byte[] bCommand = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x44, 0x00, 0x47, 0x50, 0x50, 0x50, 0x50 };
             // Bytes 7–9 are the fixed prefix shown as "0-47-50"; bytes 10–12 are random.
             bCommand[7] = 0;
@@ -106,12 +110,12 @@ namespace QuaveZa
         {
             this.btSetIP.Enabled = false;
 			byte[] m = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x50, 0x00, 0x00, 0x00, 0x00 };
-            // byte.Parse throws on empty text or values above 255.
-            m[7] = byte.Parse(this.tbIPaddresss1.Text);
-            m[8] = byte.Parse(this.tbIPaddresss2.Text);
-            m[9] = byte.Parse(this.tbIPaddresss3.Text);
-            m[10] = byte.Parse(this.tbIPaddresss4.Text);
-            fm.externalSendData(m);
+            // The command is sent only when all four boxes hold a number from 0 to 255.
+            if (byte.TryParse(this.tbIPaddresss1.Text, out m[7]) && byte.TryParse(this.tbIPaddresss2.Text, out m[8])
+                && byte.TryParse(this.tbIPaddresss3.Text, out m[9]) && byte.TryParse(this.tbIPaddresss4.Text, out m[10]))
+                fm.externalSendData(m);
+            else
+                MessageBox.Show("请输入0-255的数字");
             this.btSetIP.Enabled = true;
         }
 
@@ -119,11 +123,11 @@ namespace QuaveZa
         {
             this.btSetRoute.Enabled = false;
 			byte[] m = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x46, 0x00, 0x00, 0x00, 0x00 };
-            m[7] = byte.Parse(this.tbRoute1.Text);
-            m[8] = byte.Parse(this.tbRoute2.Text);
-            m[9] = byte.Parse(this.tbRoute3.Text);
-            m[10] = byte.Parse(this.tbRoute4.Text);
-            fm.externalSendData(m);
+            if (byte.TryParse(this.tbRoute1.Text, out m[7]) && byte.TryParse(this.tbRoute2.Text, out m[8])
+                && byte.TryParse(this.tbRoute3.Text, out m[9]) && byte.TryParse(this.tbRoute4.Text, out m[10]))
+                fm.externalSendData(m);
+            else
+                MessageBox.Show("请输入0-255的数字");
             this.btSetRoute.Enabled = true;
         }
 
@@ -131,11 +135,11 @@ namespace QuaveZa
         {
             this.btSetMask.Enabled = false;
 			byte[] m = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x45, 0x00, 0x00, 0x00, 0x00 };
-            m[7] = byte.Parse(this.Mask1.Text);
-            m[8] = byte.Parse(this.Mask2.Text);
-            m[9] = byte.Parse(this.Mask3.Text);
-            m[10] = byte.Parse(this.Mask4.Text);
-            fm.externalSendData(m);
+            if (byte.TryParse(this.Mask1.Text, out m[7]) && byte.TryParse(this.Mask2.Text, out m[8])
+                && byte.TryParse(this.Mask3.Text, out m[9]) && byte.TryParse(this.Mask4.Text, out m[10]))
+                fm.externalSendData(m);
+            else
+                MessageBox.Show("请输入0-255的数字");
             this.btSetMask.Enabled = true;
         }
     }

@@ -47,11 +47,14 @@ namespace QuaveZa
             this.btCheckMarkGo.Enabled = false;
             bool isGo = true;
             bool isXLen = true;
-            int len = Int32.Parse(this.tbCheckMarkGo.Text);
+            int len;
             // The four offset handlers differ only in the text box read and two flags. isGo is
             // true for the check-mark offsets and false for the cut-mark ones. isXLen is true for
             // the Go boxes and false for the Back boxes.
-            this.fm.MarkControl(80, isGo, isXLen, len);
+            if (Int32.TryParse(this.tbCheckMarkGo.Text, out len))
+                this.fm.MarkControl(80, isGo, isXLen, len);
+            else
+                MessageBox.Show("请输入数字");
             this.btCheckMarkGo.Enabled = true;
         }
 
@@ -60,8 +63,11 @@ namespace QuaveZa
             this.btCheckMarkBack.Enabled = false;
             bool isGo = true;
             bool isXLen = false;
-            int len = Int32.Parse(this.tbCheckMarkBack.Text);
-            this.fm.MarkControl(80, isGo, isXLen, len);
+            int len;
+            if (Int32.TryParse(this.tbCheckMarkBack.Text, out len))
+                this.fm.MarkControl(80, isGo, isXLen, len);
+            else
+                MessageBox.Show("请输入数字");
             this.btCheckMarkBack.Enabled = true;
         }
 
@@ -127,8 +133,11 @@ namespace QuaveZa
             this.btCutMarkGo.Enabled = false;
             bool isGo = false;
             bool isXLen = true;
-            int len = Int32.Parse(this.tbCutMarkGo.Text);
-            this.fm.MarkControl(80, isGo, isXLen, len);
+            int len;
+            if (Int32.TryParse(this.tbCutMarkGo.Text, out len))
+                this.fm.MarkControl(80, isGo, isXLen, len);
+            else
+                MessageBox.Show("请输入数字");
             this.btCutMarkGo.Enabled = true;
         }
 
@@ -137,8 +146,11 @@ namespace QuaveZa
             this.btCutMarkBack.Enabled = false;
             bool isGo = false;
             bool isXLen = false;
-            int len = Int32.Parse(this.tbCutMarkBack.Text);
-            this.fm.MarkControl(80, isGo, isXLen, len);
+            int len;
+            if (Int32.TryParse(this.tbCutMarkBack.Text, out len))
+                this.fm.MarkControl(80, isGo, isXLen, len);
+            else
+                MessageBox.Show("请输入数字");
             this.btCutMarkBack.Enabled = true;
         }
 

@@ -655,6 +655,8 @@ namespace QuaveZa
                 // form.
                 this.gbIPaddress.Location = this.gbUartSet.Location;
                 this.m_CurrentPortType = PortType.PORTSOCKET;
+                // The state of the port left behind says nothing of the print socket.
+                this.b_PortState = false;
             }
             else
             {
@@ -995,8 +997,8 @@ namespace QuaveZa
         }
 
         /// <summary>
-        /// Opens the current port for a job. A serial open that throws is swallowed and leaves
-        /// b_PortState unchanged. For the driver, the print document is started only when the
+        /// Opens the current port for a job. A serial open that throws is swallowed and clears
+        /// b_PortState. For the driver, the print document is started only when the
         /// printer opened, and EndPrinter ends it before closing the printer.
         /// </summary>
         public void StartPrinter()
@@ -1015,14 +1017,22 @@ namespace QuaveZa
                     }
                     this.b_PortState = this.serialPort_GP.IsOpen;
                 }
-                catch { }
+                catch
+                {
+                    this.b_PortState = false;
+                }
             }
             else if (this.m_CurrentPortType == PortType.PORTSOCKET)
             {
                 // The print socket is reused while b_PortState is true, since EndPrinter never
-                // disconnects it.
+                // disconnects it. Choosing TCP/IP clears b_PortState, and a job before any probe
+                // creates the socket here as the probe does.
                 if (!this.b_PortState)
                 {
+                    if (this.SocketPrint == null)
+                    {
+                        this.SocketPrint = new SocketLib.SocketClient(this.IpAddressHost, this.NetPort);
+                    }
                     this.b_PortState = this.SocketPrint.Connect();
                 }
             }
@@ -1192,7 +1202,7 @@ namespace QuaveZa
                             return OS_Vision.Win95;
 
                         case 10:
-                            if (osInfo.Version.Revision.ToString() == "2222A")
+                            if (osInfo.Version.Build == 2222)
                             {
                                 return OS_Vision.Win98_vision2;
                             }
@@ -1838,7 +1848,7 @@ namespace QuaveZa
 
         public bool SendArabicToPrinter(string str)
         {
-            byte[] b_Str = Encoding.GetEncoding(22).GetBytes(str);
+            byte[] b_Str = Encoding.GetEncoding(1256).GetBytes(str);
             return this.SendData2Printer(b_Str);
         }
 
@@ -2051,13 +2061,17 @@ namespace QuaveZa
 
         /// <summary>
         /// Only digits and backspace get through. Focus moves on once the focused box already holds
-        /// three characters.
+        /// three characters, except on backspace.
         /// </summary>
         private void tbIPaddresss_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (((e.KeyChar < '0') || (e.KeyChar > '9')) && (e.KeyChar != '\b'))
             {
                 e.Handled = true;
+            }
+            if (e.KeyChar == '\b')
+            {
+                return;
             }
             if ((this.tbIPaddresss1.Text.Length == 3) && this.tbIPaddresss1.Focused)
             {
@@ -2431,7 +2445,7 @@ namespace QuaveZa
                 double sl = 0.0;
                 double sl_b = 0.0;
                 double sl_g = 0.0;
-                double all = w * h;
+                double all = oriIM.Width * oriIM.Height;
                 byte[] BMPIMGALLTIMG = new byte[((w * h) / 8)];
                 for (int ld = 0; ld < oriIM.Width; ld++)
                 {
@@ -2446,7 +2460,7 @@ namespace QuaveZa
                         rl = pixnew.R;
                         gl = pixnew.G;
                         bl = pixnew.B;
-                        sl += al;
+                        sl += rl;
                         sl_g += gl;
                         sl_b += bl;
                     }
@@ -2477,6 +2491,8 @@ namespace QuaveZa
                 };
                 this.SendData2Printer(NvCmd);
                 this.SendData2Printer(BMPIMGByte);
+                prtBitmap.Dispose();
+                oriIM.Dispose();
             }
             byte[] cutpaper = { 10 };
             this.SendData2Printer(cutpaper);

@@ -565,14 +565,14 @@ namespace QuaveZa
                 {
                     string fname = Path.GetFileName(file);
                     StreamReader sr = new StreamReader(file);
-                    // The whole file is read into memory before any checks. An empty file throws
-                    // at bs[0].
+                    // The whole file is read into memory before any checks. An empty file is not
+                    // PCX.
                     byte[] bs = UsefulFunction.DataProcess.StreamToBytes(sr.BaseStream);
                     sr.Close();
                     uint length = (uint)bs.Length;
                     // A PCX file starts with the byte 10 (0x0A), the manufacturer field of the PCX
                     // header.
-                    if (bs[0] != 10)
+                    if (length == 0 || bs[0] != 10)
                     {
                         MessageBox.Show("所选" + fname + "文件不是PCX格式");
                     }
@@ -585,7 +585,7 @@ namespace QuaveZa
                         // The PCX header holds Xmin at bytes 4–5 and Xmax at bytes 8–9, low byte
                         // first. Xmin 0 and Xmax 383 give 383 / 8 = 47, using integer division.
                         int width = (bs[8] + bs[9] * 0x100 - (bs[4] + bs[5] * 0x100)) / 8;
-                        int heigh = (bs[10] + bs[11] * 0x100 - bs[6] + bs[7] * 0x100) / 8;
+                        int heigh = (bs[10] + bs[11] * 0x100 - (bs[6] + bs[7] * 0x100)) / 8;
 
                         // The length in DOWNLOAD must equal the number of raw bytes sent next, so
                         // the printer knows where the file data ends.
@@ -644,11 +644,10 @@ namespace QuaveZa
                     byte[] bs = UsefulFunction.DataProcess.StreamToBytes(sr.BaseStream);
                     sr.Close();
                     // Offset 28 is the low byte of the bits-per-pixel field in the BMP info
-                    // header. It is read before the "BM" check, so a file shorter than 29 bytes
-                    // throws here.
-                    byte bColor = bs[28];
+                    // header. A file shorter than 29 bytes has none and is not a BMP.
+                    byte bColor = bs.Length > 28 ? bs[28] : (byte)0;
 
-                    if (bs[0] != 'B' || bs[1] != 'M')
+                    if (bs.Length < 29 || bs[0] != 'B' || bs[1] != 'M')
                     {
                         MessageBox.Show(fname + "文件格式不支持");
                     }

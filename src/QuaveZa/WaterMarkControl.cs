@@ -299,7 +299,7 @@ namespace QuaveZa
                 imageData = new byte[width * height / 8];
                 //求平均灰度
                 double sum_R = 0, sum_G = 0, sum_B = 0;
-                double size = width * height;
+                double size = myImage.Width * myImage.Height;
                 // Both loops cover only the real image. Padding pixels are never read, so their
                 // bits stay 0.
                 for (int x = 0; x < myImage.Width; ++x)

@@ -101,6 +101,23 @@ namespace QuaveZa.Tests
                 host.ConnectTcp();
                 host.Click("btn_Reset");
                 Assert.True(printer.Got(Reset));
+                // Arabic text goes out in Windows code page 1256.
+                host.Ui(() => host.Form.SendArabicToPrinter("سلام"));
+                Assert.True(printer.Got(0xD3, 0xE1, 0xC7, 0xE3));
+            }
+        }
+
+        [Fact]
+        public void JobRightAfterSwitchingFromAConnectedUsbPortToTcpConnectsTheSocket()
+        {
+            using (FileStream device = new FileStream("/dev/usb/lp0", FileMode.Open, FileAccess.ReadWrite))
+            using (Printer printer = new Printer())
+            using (FormHost host = new FormHost())
+            {
+                Assert.True(Connect(host, 2), host.StateMessage);
+                host.Select("cbPort", 3);
+                host.Click("btn_Reset");
+                Assert.True(printer.Got(Reset));
             }
         }
 

@@ -155,9 +155,15 @@ namespace QuaveZa.Tests
                 }
             }) { IsBackground = true };
             watcher.Start();
-            Ui(action);
-            Volatile.Write(ref done, true);
-            watcher.Join(2000);
+            try
+            {
+                Ui(action);
+            }
+            finally
+            {
+                Volatile.Write(ref done, true);
+                watcher.Join(2000);
+            }
             return text;
         }
 

@@ -22,9 +22,9 @@ namespace QuaveZa.Tests
 
         /// <summary>
         /// A BMP of w x h dots in a new temp folder, its left half black (only in row onlyRow when
-        /// given) and the rest white.
+        /// given) and the rest white, or the grey levels dark and light.
         /// </summary>
-        private static string Bmp(string name, int w, int h, int onlyRow = -1)
+        private static string Bmp(string name, int w, int h, int onlyRow = -1, int dark = 0, int light = 255)
         {
             string dir = Path.Combine(Path.GetTempPath(), "Pin58Tests" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -33,8 +33,9 @@ namespace QuaveZa.Tests
             {
                 using (Graphics g = Graphics.FromImage(b))
                 {
-                    g.Clear(Color.White);
-                    g.FillRectangle(Brushes.Black, 0, Math.Max(onlyRow, 0), w / 2, onlyRow < 0 ? h : 1);
+                    g.Clear(Color.FromArgb(light, light, light));
+                    using (Brush brush = new SolidBrush(Color.FromArgb(dark, dark, dark)))
+                        g.FillRectangle(brush, 0, Math.Max(onlyRow, 0), w / 2, onlyRow < 0 ? h : 1);
                 }
                 b.Save(path, ImageFormat.Bmp);
             }
@@ -81,6 +82,13 @@ namespace QuaveZa.Tests
                 // Two images; the first is 2 x 1 units of 8 dots, stored column by column, its
                 // black dot 2 of each left column in bit 0x20.
                 Assert.True(printer.Got(Bytes(0x1b, 0x40, 0x1c, 0x71, 2, 2, 0, 1, 0, Repeat(0x20, 8), Repeat(0, 8), 1, 0, 2, 0)));
+
+                // Grey 100 left of grey 140, 4 x 4 dots: the threshold is the mean colour of the
+                // real dots, 120, so the two left columns get their four dots.
+                host.Ui(() => FormHost.Field<ListBox>(nv, "lbFiles").Items.Clear());
+                host.Ui(() => FormHost.Field<ListBox>(nv, "lbFiles").Items.Add(Bmp("g.bmp", 4, 4, -1, 100, 140)));
+                host.Ui(() => FormHost.Field<Button>(nv, "btDownloadNV").PerformClick());
+                Assert.True(printer.Got(Bytes(0x1b, 0x40, 0x1c, 0x71, 1, 1, 0, 1, 0, 0xF0, 0xF0, Repeat(0, 6))));
 
                 host.Ui(() => FormHost.Field<NumericUpDown>(nv, "nudNVIndex").Value = 2);
                 host.Ui(() => FormHost.Field<ComboBox>(nv, "cbNVMode").SelectedIndex = 3);
@@ -195,6 +203,12 @@ namespace QuaveZa.Tests
                 Button download = host.Find<Button>("btn_DownloadWaterMark");
                 Assert.Equal("水印超出打印范围", host.ExpectMessage(() => download.PerformClick()));
 
+                // Grey 100 left of grey 140, 4 x 2 dots, at 47: the two left dots of each real row
+                // are below their mean colour, 120.
+                host.SetText("tbx_WaterMarkFileName", Bmp("g.bmp", 4, 2, -1, 100, 140));
+                host.Click("btn_DownloadWaterMark");
+                Assert.True(printer.Got(Bytes(47, 1, 0, 8, 0, 0xC0, 0xC0, Repeat(0, 6))));
+
                 host.Select("cb_WatermarkDensity", 5);
                 host.Click("btn_WatermarkDensity");
                 Assert.True(printer.Got(0x1F, 0x1B, 0x1F, 0x44, 0x04, 0x06, 0x07, 0x05, 0x0A));
@@ -284,6 +298,18 @@ namespace QuaveZa.Tests
                 Assert.True(printer.Got(0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x45, 255, 255, 255, 0));
                 host.Click("btSetRoute");
                 Assert.True(printer.Got(0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x46, 192, 168, 1, 1));
+
+                // An empty box sends nothing and leaves its button usable.
+                foreach (string[] pair in new[] { new[] { "tbIPaddresss1", "btSetIP" }, new[] { "tbRoute1", "btSetRoute" }, new[] { "Mask1", "btSetMask" } })
+                {
+                    Control box = host.Ui(() => panel.Controls.Find(pair[0], true)[0]);
+                    Button button = host.Ui(() => (Button)panel.Controls.Find(pair[1], true)[0]);
+                    host.Ui(() => box.Text = "");
+                    int before = printer.Received.Length;
+                    Assert.Equal("请输入0-255的数字", host.ExpectMessage(() => button.PerformClick()));
+                    Assert.Equal(before, printer.Received.Length);
+                    Assert.True(host.Ui(() => button.Enabled));
+                }
             }
         }
     }

@@ -34,7 +34,7 @@ namespace QuaveZa.Tests
             List<byte[]> page = ReceiptPrintCmd.PrintPageTest(true, true, Language.GB2312TEST, Series.PRINTER58, false);
             byte[] all = All(page);
 
-            Assert.Equal(new byte[] { 0x1D, 0x40 }, page[0]);
+            Assert.Equal(new byte[] { 0x1B, 0x40 }, page[0]);
             Assert.Equal(new byte[] { 0x1C, 0x26 }, page[1]);
             Assert.True(Has(all, "48毫米/行"));
             Assert.True(Has(all, "30毫米/秒"));
@@ -49,6 +49,11 @@ namespace QuaveZa.Tests
             ReceiptPrintCmd.PrinterMod_Series = (uint)ReceiptPrintCmd.Printer_Mod.PRINT80.GP_A83I;
             byte[] page80 = All(ReceiptPrintCmd.PrintPageTest(false, false, Language.KOREANTEST, Series.PRINTER80, false));
             Assert.False(Has(page80, "Power Test"));
+
+            // The English page knows the PRO5 as the Chinese one does.
+            ReceiptPrintCmd.PrinterMod_Series = (uint)ReceiptPrintCmd.Printer_Mod.PRINT76.GP_PRO5;
+            byte[] pro5 = All(ReceiptPrintCmd.PrintPageTest(false, false, Language.INTERTEST, Series.PRINTER76, false));
+            Assert.True(Has(pro5, "4.5 lines/sec"));
         }
 
         [Fact]
@@ -115,6 +120,18 @@ namespace QuaveZa.Tests
             // Column 1 starts at byte 2; its dot 8 is the top bit of the next byte.
             Assert.Equal(0x80, nv[2][3]);
             Assert.Equal(2, nv[2].Count(b => b != 0));
+
+            // Grey 100 on the left, 140 on the right, 8 x 4 dots: the threshold is the mean colour
+            // of the real dots, 120, so only the left columns get their four dots.
+            using (Bitmap bmp = new Bitmap(8, 4))
+            {
+                using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.FromArgb(140, 140, 140));
+                for (int x = 0; x < 4; x++)
+                    for (int y = 0; y < 4; y++) bmp.SetPixel(x, y, Color.FromArgb(100, 100, 100));
+                bmp.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            nv = ReceiptPrintCmd.sendNVStream(new[] { file });
+            Assert.Equal(new byte[] { 0xF0, 0xF0, 0xF0, 0xF0, 0, 0, 0, 0 }, nv[2]);
 
             Assert.Equal(new byte[] { 0x1B, 0x61, 0x01, 0x1C, 0x70, 3, 0x30 }, ReceiptPrintCmd.PrintNV(0x30, 3)[1]);
         }

@@ -169,7 +169,7 @@ namespace QuaveZa.Tests
         }
 
         [Fact]
-        public void Pin80BlackMarkRangesShowTheirMessageAndSendNothing()
+        public void Pin80RangesAndEmptyOffsetsShowTheirMessageAndSendNothing()
         {
             using (Printer printer = new Printer())
             using (FormHost host = new FormHost())
@@ -182,6 +182,13 @@ namespace QuaveZa.Tests
                 host.SetText("tbMartMaxWidth", "2");
                 Button width = host.Find<Button>("btMartMaxWidth");
                 Assert.Equal("黑标纸票宽度范围为3-30毫米", host.ExpectMessage(() => width.PerformClick()));
+                foreach (string offset in new[] { "CheckMarkGo", "CheckMarkBack", "CutMarkGo", "CutMarkBack" })
+                {
+                    host.SetText("tb" + offset, "");
+                    Button button = host.Find<Button>("bt" + offset);
+                    Assert.Equal("请输入数字", host.ExpectMessage(() => button.PerformClick()));
+                    Assert.True(host.Ui(() => button.Enabled));
+                }
                 Assert.True(printer.Silent());
             }
         }
