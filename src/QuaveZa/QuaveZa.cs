@@ -835,9 +835,11 @@ namespace QuaveZa
 
         private void InfoChange(byte[] info)
         {
+            // The reply comes on the socket's receive thread, and the timer belongs to the UI
+            // thread, so it is stopped there.
             if (info.Length == 0)
             {
-                this.timerGetState.Enabled = false;
+                this.BeginInvoke(new MethodInvoker(this.timerGetState.Stop));
                 this.b_GetDatastate = false;
                 if (this.SocketCmd != null)
                 {
@@ -849,7 +851,7 @@ namespace QuaveZa
             {
                 if (this.b_GetDatastate)
                 {
-                    this.timerGetState.Enabled = false;
+                    this.BeginInvoke(new MethodInvoker(this.timerGetState.Stop));
                     this.b_GetDatastate = false;
                     if (this.SocketCmd != null)
                     {
@@ -919,7 +921,7 @@ namespace QuaveZa
                 this.b_PortState = true;
                 this.lbMsgAppend(msg);
                 this.picRefreshAppend();
-                this.timerGetState.Enabled = false;
+                this.BeginInvoke(new MethodInvoker(this.timerGetState.Stop));
             }
         }
 
@@ -1965,7 +1967,7 @@ namespace QuaveZa
 
         /// <summary>
         /// SerialPort raises this on a worker thread, not the UI thread, so UI updates go through
-        /// lbMsgAppend and picRefreshAppend. Bytes that arrive while no status query is pending are
+        /// lbMsgAppend and picRefreshAppend, and the timer is stopped on the UI thread. Bytes that arrive while no status query is pending are
         /// read and dropped.
         /// </summary>
         private void serialPort_GP_DataReceived(object sender, SerialDataReceivedEventArgs e)
@@ -1982,7 +1984,7 @@ namespace QuaveZa
             {
                 // Cleared before decoding, so a timeout tick that is still queued does nothing.
                 this.b_GetDatastate = false;
-                this.timerGetState.Enabled = false;
+                this.BeginInvoke(new MethodInvoker(this.timerGetState.Stop));
                 this.EndPrinter();
                 string msg = "";
                 if (this.CheckStateMod == 1)
