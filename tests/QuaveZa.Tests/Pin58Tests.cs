@@ -24,7 +24,7 @@ namespace QuaveZa.Tests
         /// A BMP of w x h dots in a new temp folder, its left half black (only in row onlyRow when
         /// given) and the rest white, or the grey levels dark and light.
         /// </summary>
-        private static string Bmp(string name, int w, int h, int onlyRow = -1, int dark = 0, int light = 255)
+        internal static string Bmp(string name, int w, int h, int onlyRow = -1, int dark = 0, int light = 255)
         {
             string dir = Path.Combine(Path.GetTempPath(), "Pin58Tests" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);

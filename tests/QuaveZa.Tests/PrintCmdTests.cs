@@ -123,14 +123,7 @@ namespace QuaveZa.Tests
 
             // Grey 100 on the left, 140 on the right, 8 x 4 dots: the threshold is the mean colour
             // of the real dots, 120, so only the left columns get their four dots.
-            using (Bitmap bmp = new Bitmap(8, 4))
-            {
-                using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.FromArgb(140, 140, 140));
-                for (int x = 0; x < 4; x++)
-                    for (int y = 0; y < 4; y++) bmp.SetPixel(x, y, Color.FromArgb(100, 100, 100));
-                bmp.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
-            }
-            nv = ReceiptPrintCmd.sendNVStream(new[] { file });
+            nv = ReceiptPrintCmd.sendNVStream(new[] { Pin58Tests.Bmp("g.bmp", 8, 4, -1, 100, 140) });
             Assert.Equal(new byte[] { 0xF0, 0xF0, 0xF0, 0xF0, 0, 0, 0, 0 }, nv[2]);
 
             Assert.Equal(new byte[] { 0x1B, 0x61, 0x01, 0x1C, 0x70, 3, 0x30 }, ReceiptPrintCmd.PrintNV(0x30, 3)[1]);
