@@ -202,17 +202,17 @@ namespace PrintCmd
             int rasLength = 48;
             if (SeriesMod == Printer_Series.PRINTER80)
                 rasLength = 72;
-            byte[] ras50 = { 0x1D, 0x76, 0x30, 0x00, 0x00, 0x00, 0x14, 0x00 }; //定义固定前置指令头
-            ras50[4] = (byte)(rasLength % 256);
-            ras50[5] = (byte)(rasLength / 256);
+            byte[] rasterHeader = { 0x1D, 0x76, 0x30, 0x00, 0x00, 0x00, 0x14, 0x00 }; //定义固定前置指令头
+            rasterHeader[4] = (byte)(rasLength % 256);
+            rasterHeader[5] = (byte)(rasLength / 256);
 
-            byte[] ras51 = { 0x1B, 0x61, 0x01 };
-            string str12 = "Thermal Test";
-            CmdBuff.Add(ras51);
-            CmdBuff.Add(System.Text.Encoding.Default.GetBytes(str12));
+            byte[] alignCmd = { 0x1B, 0x61, 0x01 };
+            string titleText = "Thermal Test";
+            CmdBuff.Add(alignCmd);
+            CmdBuff.Add(System.Text.Encoding.Default.GetBytes(titleText));
             CmdBuff.Add(new byte[] { 10 });
-            CmdBuff.Add(ras50);
-            byte[] ras52 = new byte[rasLength];
+            CmdBuff.Add(rasterHeader);
+            byte[] rowData = new byte[rasLength];
             // Twenty rows alternating 0x55 and 0xAA form a checkerboard that fires every other
             // dot.
             for (int row = 0; row < 20; row++)
@@ -223,21 +223,21 @@ namespace PrintCmd
 
                 for (int pixels = 0; pixels < rasLength; pixels++)
                 {
-                    ras52[pixels] = selectPixel;//修改数据为全部选定的颜色显示 条纹:0xAA 均匀:0xFF
+                    rowData[pixels] = selectPixel;//修改数据为全部选定的颜色显示 条纹:0xAA 均匀:0xFF
                 }
-                // ras52 is refilled for every row, so each row is added as its own copy. Adding
-                // ras52 itself would leave every entry showing the last pattern.
-                byte[] ras5 = new byte[ras52.Length];
-                Array.Copy(ras52, ras5, ras52.Length);
-                CmdBuff.Add(ras5);
+                // rowData is refilled for every row, so each row is added as its own copy. Adding
+                // rowData itself would leave every entry showing the last pattern.
+                byte[] rowCopy = new byte[rowData.Length];
+                Array.Copy(rowData, rowCopy, rowData.Length);
+                CmdBuff.Add(rowCopy);
             }
 
             // Byte 6 is the row count of the next raster block and must equal the rows added after
             // it: 80 here and 20 below.
-            ras50[6] = 80;
-            byte[] ras53 = new byte[ras50.Length];
-            Array.Copy(ras50, ras53, ras50.Length);
-            CmdBuff.Add(ras53);
+            rasterHeader[6] = 80;
+            byte[] stripeHeader = new byte[rasterHeader.Length];
+            Array.Copy(rasterHeader, stripeHeader, rasterHeader.Length);
+            CmdBuff.Add(stripeHeader);
             // Eighty rows: for each bit 0 to 7, ten rows with only that bit set in every byte,
             // giving one thin stripe per 8-dot group. This matches the 80 written into header byte
             // 6.
@@ -250,35 +250,35 @@ namespace PrintCmd
                 {
                     for (int pixels = 0; pixels < rasLength; pixels++)
                     {
-                        ras52[pixels] = selectPixel;
+                        rowData[pixels] = selectPixel;
                     }
-                    byte[] ras51_0 = new byte[ras52.Length];
-                    Array.Copy(ras52, ras51_0, ras52.Length);
-                    CmdBuff.Add(ras51_0);
+                    byte[] rowCopy = new byte[rowData.Length];
+                    Array.Copy(rowData, rowCopy, rowData.Length);
+                    CmdBuff.Add(rowCopy);
                 }
             }
 
-            ras50[6] = 20;
-            byte[] ras51_2 = new byte[ras50.Length];
-            Array.Copy(ras50, ras51_2, ras50.Length);
-            CmdBuff.Add(ras51_2);
+            rasterHeader[6] = 20;
+            byte[] checkerHeader = new byte[rasterHeader.Length];
+            Array.Copy(rasterHeader, checkerHeader, rasterHeader.Length);
+            CmdBuff.Add(checkerHeader);
             for (int row = 0; row < 20; row++)
             {
                 byte selectPixel = new byte();
                 if (row % 2 == 1) { selectPixel = 0xAA; } else { selectPixel = 0x55; }//设置底色为浅色
                 for (int pixels = 0; pixels < rasLength; pixels++)
                 {
-                    ras52[pixels] = selectPixel;//修改数据为全部选定的颜色显示 条纹:0xAA 均匀:0xFF
+                    rowData[pixels] = selectPixel;//修改数据为全部选定的颜色显示 条纹:0xAA 均匀:0xFF
                 }
-                byte[] ras5_2 = new byte[ras52.Length];
-                Array.Copy(ras52, ras5_2, ras52.Length);
-                CmdBuff.Add(ras5_2);
+                byte[] rowCopy = new byte[rowData.Length];
+                Array.Copy(rowData, rowCopy, rowData.Length);
+                CmdBuff.Add(rowCopy);
             }
             // ESC a 0 returns to left alignment after the centered title.
-            ras51[2] = 0x00;
-            byte[] ras51_3 = new byte[ras51.Length];
-            Array.Copy(ras51, ras51_3, ras51.Length);
-            CmdBuff.Add(ras51_3);
+            alignCmd[2] = 0x00;
+            byte[] alignLeftCmd = new byte[alignCmd.Length];
+            Array.Copy(alignCmd, alignLeftCmd, alignCmd.Length);
+            CmdBuff.Add(alignLeftCmd);
             CmdBuff.Add(new byte[] { 10 });
             return CmdBuff;
         }    //热敏打印测试
@@ -294,22 +294,22 @@ namespace PrintCmd
             int rasLong = 480;//(384)*6/8=288行128
             if (SeriesMod == Printer_Series.PRINTER80)
                 rasLong = 720;  // 480+240=720;
-            byte[] ras50 = { 0x1D, 0x76, 0x30, 0x00, 0x00, 0x00, 0x0A, 0x00 };//10 Line
-            ras50[4] = (byte)(rasLong / 10 % 256);
-            ras50[5] = (byte)(rasLong / 10 / 256);
+            byte[] rasterHeader = { 0x1D, 0x76, 0x30, 0x00, 0x00, 0x00, 0x0A, 0x00 };//10 Line
+            rasterHeader[4] = (byte)(rasLong / 10 % 256);
+            rasterHeader[5] = (byte)(rasLong / 10 / 256);
             byte[] PowerData = new byte[rasLong];
             byte[] rasEnd = { 0x0A };
             UsefulFunction.DataProcess.memset(PowerData, 0xFF, rasLong);
-            string str12 = "Power Test";
-            byte[] ras51 = new byte[] { 0x1B, 0x61, 0x01 };
-            CmdBuff.Add(ras51);
-            CmdBuff.Add(System.Text.Encoding.Default.GetBytes(str12));
+            string titleText = "Power Test";
+            byte[] alignCmd = new byte[] { 0x1B, 0x61, 0x01 };
+            CmdBuff.Add(alignCmd);
+            CmdBuff.Add(System.Text.Encoding.Default.GetBytes(titleText));
             CmdBuff.Add(rasEnd);
             // The same header and data arrays are added six times, so changing one after building
             // changes all six.
             for (int i = 0; i < 6; i++)
             {
-                CmdBuff.Add(ras50);
+                CmdBuff.Add(rasterHeader);
                 CmdBuff.Add(PowerData);
                 CmdBuff.Add(rasEnd);
             }
@@ -397,15 +397,15 @@ namespace PrintCmd
                     + nowTime.Month.ToString() + "-" + nowTime.Day.ToString();
             string dataTime = nowTime.Hour.ToString() + ":" + nowTime.Minute.ToString()
                     + ":" + nowTime.Second.ToString();
-            string str1 = dataDay + "  " + dataTime;
+            string printText = dataDay + "  " + dataTime;
             byte[] CmdEnter = { 0x0A };
             CmdList.Add(CmdTimePrint);
-            CmdList.Add(System.Text.Encoding.Default.GetBytes(str1));
+            CmdList.Add(System.Text.Encoding.Default.GetBytes(printText));
             CmdList.Add(CmdEnter);
             CmdList.Add(CmdTextStyle);
 
-            str1 = "** completed **";
-            CmdList.Add(System.Text.Encoding.Default.GetBytes(str1));
+            printText = "** completed **";
+            CmdList.Add(System.Text.Encoding.Default.GetBytes(printText));
             CmdList.Add(CmdEnter);
             CmdList.Add(CmdEnter);
             return CmdList;
@@ -424,20 +424,19 @@ namespace PrintCmd
                    // must send exactly this many header and data pairs after it, and the loop adds
                    // one pair per file in the given order.
                    YHSize[4] = (byte)filename.Length;
-            byte[] cmdNVCommand = YHSize;
 
-            CmdBuff.Add(cmdNVCommand);
+            CmdBuff.Add(YHSize);
             byte[] bits = { 0x80, 0x40, 0x20, 0x10, 0x08, 0x04, 0x02, 0x01 };//1110 1101
             byte[] bitsNot = { 0x7F, 0xBF, 0xDF, 0xEF, 0xF7, 0xFB, 0xFD, 0xFE };//0001 0010
             uint width = 0, height = 0;
-            foreach (String i in filename)
+            foreach (String imagePath in filename)
             {
-                var logo = new StreamReader(i);          //图片大小
+                var logo = new StreamReader(imagePath);          //图片大小
                 var infoLogo = UsefulFunction.DataProcess.StreamToBytes(logo.BaseStream);
                 logo.Close();
                 var NVIndex = infoLogo[28];
                 System.IO.Stream sm = new System.IO.MemoryStream(); //图片创建
-                Image img = Image.FromFile(i);
+                Image img = Image.FromFile(imagePath);
                 width = (uint)img.Width;
                 height = (uint)img.Height;
                 // Width and height are rounded up to whole bytes of 8 dots, because the header
@@ -448,10 +447,10 @@ namespace PrintCmd
                 if (img.Width % 8 != 0)
                     width = width + (8 - width % 8);
                 Bitmap b = new Bitmap(img);
-                byte[] rgb = new byte[width * height / 8];
-                double imgTotal = 0;
-                double imgTotalr = 0;
-                double imgTotalg = 0;
+                byte[] bitmapData = new byte[width * height / 8];
+                double totalR = 0;
+                double totalG = 0;
+                double totalB = 0;
                 double len = img.Width * img.Height;
                 byte[] rgb3 = new byte[width * height / 8];
                 for (int i1 = 0; i1 < img.Width; i1++)
@@ -465,16 +464,16 @@ namespace PrintCmd
                         R = px.R;
                         G = px.G;
                         B = px.B;
-                        imgTotal += R;
-                        imgTotalr += G;
-                        imgTotalg += B;
+                        totalR += R;
+                        totalG += G;
+                        totalB += B;
                     }
                 }
                 // The sums are divided by the real pixel count, not the padded area width*height.
                 // For example, a 50x50 image is divided by 2500, not by 56*56 = 3136.
-                int imgGray = (int)(imgTotal / len);
-                int imgGray1 = (int)(imgTotalr / len);
-                int imgGray2 = (int)(imgTotalg / len);
+                int avgR = (int)(totalR / len);
+                int avgG = (int)(totalG / len);
+                int avgB = (int)(totalB / len);
                 for (int i1 = 0; i1 < img.Width; i1++)
                 {
                     for (int j = 0; j < img.Height; j++)
@@ -484,8 +483,8 @@ namespace PrintCmd
                         // A pixel becomes a printed dot (bit set) only when its weighted
                         // brightness is below the threshold built from the image-wide averages, so
                         // the result depends on the whole image and not on a fixed cutoff.
-                        if ((px.R) * 0.299 + (px.G) * 0.587 + (px.B) * 0.114 < imgGray * 0.299 + imgGray1 * 0.587 + imgGray2 * 0.114)
-                            rgb[i1 * height / 8 + j / 8] |= bits[(j % 8)];
+                        if ((px.R) * 0.299 + (px.G) * 0.587 + (px.B) * 0.114 < avgR * 0.299 + avgG * 0.587 + avgB * 0.114)
+                            bitmapData[i1 * height / 8 + j / 8] |= bits[(j % 8)];
                     }
                 }
                 // The header gives width and height in units of 8 dots, split into low and high
@@ -497,7 +496,7 @@ namespace PrintCmd
                                  (byte)(height/8/256)
                 };
                 CmdBuff.Add(YHNv);
-                CmdBuff.Add(rgb);
+                CmdBuff.Add(bitmapData);
                 b.Dispose();
                 img.Dispose();
             }
@@ -529,7 +528,7 @@ namespace PrintCmd
             Printer_Series PrinterMod_Current,bool Is_allPageCode)
         {
             List<byte[]> CmdBuff = new List<byte[]>();
-            List<byte[]> CmdList1;
+            List<byte[]> sectionCmds;
             byte[] resetPrinter = new byte[] { 0x1B, 0x40 };
             byte[] setFontB = new byte[] { 0x1C, 0x26 };
             byte[] setFontA = new byte[] { 0x1C, 0x2E };
@@ -544,23 +543,22 @@ namespace PrintCmd
                 CmdBuff.Add(setFontA);
             // ConnectPrinterInfo fills and then reads shared static fields, so two self-tests
             // built at the same time can mix each other's text.
-            CmdList1 = ConnectPrinterInfo(m_LanguageTest, PrinterMod_Current);
-            foreach (byte[] CmdBytes in CmdList1)                 //连接字符串
+            sectionCmds = ConnectPrinterInfo(m_LanguageTest, PrinterMod_Current);
+            foreach (byte[] CmdBytes in sectionCmds)                 //连接字符串
             {
-                byte[] timeCmdList = CmdBytes;
-                CmdBuff.Add(timeCmdList);
+                CmdBuff.Add(CmdBytes);
             }
             CmdBuff.Add(resetPrinter);
             // Code page numbers sent with ESC t. Each list contains the value 0xFF among its
             // entries, so that page is selected and printed as well. The 76 and 80 lists replace
             // the default one entirely.
-            byte[] setDfbuttonCodePage=new byte[]{0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10
+            byte[] codePages=new byte[]{0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10
                                                ,16,17,18,19,20,21,22,23,24,25,27,28,29,30,0xFF};
             if (PrinterMod_Current == Printer_Series.PRINTER76)
-                setDfbuttonCodePage = new byte[] { 0, 1, 2, 3, 4, 5
+                codePages = new byte[] { 0, 1, 2, 3, 4, 5
                                                    ,16,17,18,19,21,22,0xFF};
             else if (PrinterMod_Current == Printer_Series.PRINTER80)
-                setDfbuttonCodePage = new byte[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10
+                codePages = new byte[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10
                                                ,16,17,18,19,20,21,22,23,24,25,27,28,29,30,31,32,33,34,35,0xFF
                                                ,50,51,52,53,54,55,56,57,58,59,60,61,62,63,64,65,66,67,68,69,
                                                 70,71,72,73,74,75,76,77,78,79,80,81,82,83,84,85,86,87,88,89};
@@ -572,14 +570,14 @@ namespace PrintCmd
                     // For each page, the code selects it, prints its number, and then prints the
                     // 64 bytes 0x80..0xBF. Chinese mode is switched off first, because otherwise
                     // these bytes would be read as double-byte characters.
-                    for (int stn = 0; stn < setDfbuttonCodePage.Length; stn++)
+                    for (int stn = 0; stn < codePages.Length; stn++)
                     {
-                        CmdBuff.Add(new byte[] { 0x1B, 0x74, setDfbuttonCodePage[stn] });
-                        CmdBuff.Add(System.Text.Encoding.Default.GetBytes("code page " + setDfbuttonCodePage[stn].ToString() + "\n"));
-                        byte[] setUpTest = new byte[64];
+                        CmdBuff.Add(new byte[] { 0x1B, 0x74, codePages[stn] });
+                        CmdBuff.Add(System.Text.Encoding.Default.GetBytes("code page " + codePages[stn].ToString() + "\n"));
+                        byte[] charCodes = new byte[64];
                         for (int o = 0; o < (64); o++)
-                            setUpTest[o] = (byte)(0x80 + o);
-                        CmdBuff.Add(setUpTest);
+                            charCodes[o] = (byte)(0x80 + o);
+                        CmdBuff.Add(charCodes);
                         CmdBuff.Add(new byte[] { 0x0A, 0x0A });
                     }
                     // Restores Chinese character mode after the code page run.
@@ -587,56 +585,50 @@ namespace PrintCmd
                 }
                 else
                 {
-                    CmdList1 = PrintDefaultPage(PrinterMod_Current, true);//true为B字体
-                    foreach (byte[] CmdBytes in CmdList1)
+                    sectionCmds = PrintDefaultPage(PrinterMod_Current, true);//true为B字体
+                    foreach (byte[] CmdBytes in sectionCmds)
                     {
-                        byte[] CmdList12 = CmdBytes;
-                        CmdBuff.Add(CmdList12);
+                        CmdBuff.Add(CmdBytes);
                     }
                 }
             }
             else
             {
-                CmdList1 = FontTest(m_LanguageTest, PrinterMod_Current);
-                foreach (byte[] CmdBytes in CmdList1)
+                sectionCmds = FontTest(m_LanguageTest, PrinterMod_Current);
+                foreach (byte[] CmdBytes in sectionCmds)
                 {
-                    byte[] CmdList12 = CmdBytes;
-                    CmdBuff.Add(CmdList12);
+                    CmdBuff.Add(CmdBytes);
                 }
             }
-            CmdList1 = TimeInfo();
-            foreach (byte[] CmdBytes in CmdList1)
+            sectionCmds = TimeInfo();
+            foreach (byte[] CmdBytes in sectionCmds)
             {
-                byte[] CmdList12 = CmdBytes;
-                CmdBuff.Add(CmdList12);
+                CmdBuff.Add(CmdBytes);
             }
             if (m_AddThermalTest == true)
             {
-                CmdList1 = ReceiptPrintCmd.ThermalTest(PrinterMod_Current);//搞点加热测试
-                foreach (byte[] CmdBytes in CmdList1)
+                sectionCmds = ReceiptPrintCmd.ThermalTest(PrinterMod_Current);//搞点加热测试
+                foreach (byte[] CmdBytes in sectionCmds)
                 {
-                    byte[] CmdList12 = CmdBytes;
-                    CmdBuff.Add(CmdList12);
+                    CmdBuff.Add(CmdBytes);
                 }
             }
             if (m_AddPowerTest == true)
             {
-                CmdList1 = ReceiptPrintCmd.PowerTest(PrinterMod_Current);//搞点提升幅度测试
-                foreach (byte[] CmdBytes in CmdList1)
+                sectionCmds = ReceiptPrintCmd.PowerTest(PrinterMod_Current);//搞点提升幅度测试
+                foreach (byte[] CmdBytes in sectionCmds)
                 {
-                    byte[] CmdList12 = CmdBytes;
-                    CmdBuff.Add(CmdList12);
+                    CmdBuff.Add(CmdBytes);
                 }
             }
             // The blank lines feed the printed content past the cutter before the full cut.
             CmdBuff.Add(new byte[] { 0x0A, 0x0A, 0x0A, 0x0A });//4行空白行输出
             CmdBuff.Add(CutPaper(0, 0));//切纸
             // 0xFF for both times gives the longest pulse that one byte allows.
-            CmdList1 = OpenCash(2, 0xFF, 0xFF);//打开连接钱箱命令
-            foreach (byte[] CmdBytes in CmdList1)
+            sectionCmds = OpenCash(2, 0xFF, 0xFF);//打开连接钱箱命令
+            foreach (byte[] CmdBytes in sectionCmds)
             {
-                byte[] CmdList12 = CmdBytes;
-                CmdBuff.Add(CmdList12);
+                CmdBuff.Add(CmdBytes);
             }
             return CmdBuff;
         }//总打印内部测试单内容指令
@@ -648,18 +640,18 @@ namespace PrintCmd
         /// </summary>
         private static void JudgePrinterMode(LanguageTest m_LanguageTest, Printer_Series SeriesMod)
         {
-            string str1 = "联机测试";
-            string str2 = "技术指标:";
-            string str3 = "* 打印宽度: ";
-            string str4 = "* 打印速度: ";
-            string str5 = "* 打印密度: ";
-            string str6 = "* 使用寿命: ";
-            string str7 = "* 电源要求: ";
-            string str8 = "* 串行接口: ";
-            string str9 = "* 并行接口: ";
-            string str10 = "* USB 接口: ";
-            string str11 = "* 无线接口: ";
-            string str12 = "* 网络接口: ";
+            string titleText = "联机测试";
+            string subtitleText = "技术指标:";
+            string widthLabel = "* 打印宽度: ";
+            string speedLabel = "* 打印速度: ";
+            string densityLabel = "* 打印密度: ";
+            string lifeTimeLabel = "* 使用寿命: ";
+            string powerLabel = "* 电源要求: ";
+            string serialLabel = "* 串行接口: ";
+            string parLabel = "* 并行接口: ";
+            string usbLabel = "* USB 接口: ";
+            string wirelessLabel = "* 无线接口: ";
+            string netLabel = "* 网络接口: ";
             if ((m_LanguageTest == LanguageTest.GB2312TEST) ||
                 (m_LanguageTest == LanguageTest.GB18030TEST) ||
                 (m_LanguageTest == LanguageTest.BIG5TEST))
@@ -676,18 +668,18 @@ namespace PrintCmd
                     // also drop the trailing space.
                     strPrintWidth = "76毫米";
                     strPrintDensity = "";
-                    str1 = "联机测试";
-                    str2 = "技术指标:";
-                    str3 = "* 打印宽度:";
-                    str4 = "* 打印速度:";
-                    str5 = "* 硬字库:";
-                    str6 = "* 使用寿命:";
-                    str7 = "* 电源要求:";
-                    str8 = "* 串行接口:";
-                    str9 = "* 并行接口:";
-                    str10 = "* USB 接口:";
-                    str11 = "* 无线接口:";
-                    str12 = "* 网络接口:";
+                    titleText = "联机测试";
+                    subtitleText = "技术指标:";
+                    widthLabel = "* 打印宽度:";
+                    speedLabel = "* 打印速度:";
+                    densityLabel = "* 硬字库:";
+                    lifeTimeLabel = "* 使用寿命:";
+                    powerLabel = "* 电源要求:";
+                    serialLabel = "* 串行接口:";
+                    parLabel = "* 并行接口:";
+                    usbLabel = "* USB 接口:";
+                    wirelessLabel = "* 无线接口:";
+                    netLabel = "* 网络接口:";
 
                 }
                 else if (SeriesMod == Printer_Series.PRINTER80)
@@ -1058,22 +1050,22 @@ namespace PrintCmd
             else
             {
                 if (m_LanguageTest == LanguageTest.JANSTEST)
-                    str1 = "Japanese TEST";
+                    titleText = "Japanese TEST";
                 else if (m_LanguageTest == LanguageTest.KOREANTEST)
-                    str1 = "Korean TEST";
+                    titleText = "Korean TEST";
                 else
-                    str1 = "TEST";
-                str2 = "Simple Specification:";
-                str3 = "* Printing paper: ";
-                str4 = "* Printing speed: ";
-                str5 = "* Print density: ";
-                str6 = "* Reliability: ";
-                str7 = "* Power supply: ";
-                str8 = "* Serial interface: ";
-                str9 = "* Parallel interface: ";
-                str10 = "* USB interface: ";
-                str11 = "* Wireless interface: ";
-                str12 = "* Lan interface: ";
+                    titleText = "TEST";
+                subtitleText = "Simple Specification:";
+                widthLabel = "* Printing paper: ";
+                speedLabel = "* Printing speed: ";
+                densityLabel = "* Print density: ";
+                lifeTimeLabel = "* Reliability: ";
+                powerLabel = "* Power supply: ";
+                serialLabel = "* Serial interface: ";
+                parLabel = "* Parallel interface: ";
+                usbLabel = "* USB interface: ";
+                wirelessLabel = "* Wireless interface: ";
+                netLabel = "* Lan interface: ";
                 // In the non-Chinese branch the width and density are fixed to the 58 values for
                 // every series.
                 strPrintWidth = "48mm/Line";
@@ -1411,20 +1403,20 @@ namespace PrintCmd
                         }
                 }
             }
-            strPrintTestHead1 = str1;
-            strPrintTestHead2 = str2;
+            strPrintTestHead1 = titleText;
+            strPrintTestHead2 = subtitleText;
             // The label is joined to the value only here. A field that no branch reassigns keeps
             // its earlier text and would collect a second label.
-            strPrintWidth = str3 + strPrintWidth;
-            strPrintSpeed = str4 + strPrintSpeed;
-            strPrintDensity = str5 + strPrintDensity;
-            strPrintLifeTime = str6 + strPrintLifeTime;
-            strPowerSupply = str7 + strPowerSupply;
-            strSerialInfo = str8 + strSerialInfo;
-            strParInfo = str9 + strParInfo;
-            strUSBInfo = str10 + strUSBInfo;
-            strWirelessInfo = str11 + strWirelessInfo;
-            strNetInfo = str12 + strNetInfo;
+            strPrintWidth = widthLabel + strPrintWidth;
+            strPrintSpeed = speedLabel + strPrintSpeed;
+            strPrintDensity = densityLabel + strPrintDensity;
+            strPrintLifeTime = lifeTimeLabel + strPrintLifeTime;
+            strPowerSupply = powerLabel + strPowerSupply;
+            strSerialInfo = serialLabel + strSerialInfo;
+            strParInfo = parLabel + strParInfo;
+            strUSBInfo = usbLabel + strUSBInfo;
+            strWirelessInfo = wirelessLabel + strWirelessInfo;
+            strNetInfo = netLabel + strNetInfo;
             // Big5 output is converted to traditional characters after the labels are joined, so
             // both labels and values are converted. ConnectPrinterInfo must then encode these
             // fields as Big5.
@@ -1450,21 +1442,21 @@ namespace PrintCmd
         /// one line per field. The 76 series swaps density for the internal font line and leaves
         /// out the wireless line.
         /// </summary>
-        public static List<byte[]> ConnectPrinterInfo(LanguageTest m_LanguageIndex, Printer_Series m_printer_series)
+        public static List<byte[]> ConnectPrinterInfo(LanguageTest m_LanguageTest, Printer_Series m_printer_series)
         {
             List<byte[]> CmdBuff = new List<byte[]>();
-            JudgePrinterMode(m_LanguageIndex, m_printer_series);
+            JudgePrinterMode(m_LanguageTest, m_printer_series);
             // ESC ! 0x30 selects double width and height, and FS W 1 enlarges Chinese characters.
             // resetCmd2 undoes all three after the title, so the order of these two blocks
             // matters.
-            byte[] resetCmd1 = { 0x1B, 0x61, 0x01,	//Align Center
+            byte[] titleStyleCmd = { 0x1B, 0x61, 0x01,	//Align Center
                                         0x1B, 0x21, 0x30,	//select the Font size
                                         0x1C, 0x57, 0x01	//Set double char
                                  };
-            CmdBuff.Add(resetCmd1);
+            CmdBuff.Add(titleStyleCmd);
             // Text is encoded with the system default ANSI code page unless the test is Big5. The
             // printed result therefore depends on the host's regional settings.
-            if (m_LanguageIndex != LanguageTest.BIG5TEST)
+            if (m_LanguageTest != LanguageTest.BIG5TEST)
                 CmdBuff.Add(System.Text.Encoding.Default.GetBytes(strPrintTestHead1));
             else
                 CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(strPrintTestHead1));
@@ -1472,24 +1464,24 @@ namespace PrintCmd
                                  0x1C, 0x57, 0x00	 //Cancel double char
                                };
             CmdBuff.Add(resetCmd2);
-            if (m_LanguageIndex != LanguageTest.BIG5TEST)
+            if (m_LanguageTest != LanguageTest.BIG5TEST)
                 CmdBuff.Add(System.Text.Encoding.Default.GetBytes(strPrintTestHead2));
             else
                 CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(strPrintTestHead2));
             CmdBuff.Add(new byte[] { 0x0A});;
-            if (m_LanguageIndex != LanguageTest.BIG5TEST)
+            if (m_LanguageTest != LanguageTest.BIG5TEST)
                 CmdBuff.Add(System.Text.Encoding.Default.GetBytes(strPrintWidth));
             else
                 CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(strPrintWidth));
             CmdBuff.Add(new byte[] { 0x0A });
-            if (m_LanguageIndex != LanguageTest.BIG5TEST)
+            if (m_LanguageTest != LanguageTest.BIG5TEST)
                 CmdBuff.Add(System.Text.Encoding.Default.GetBytes(strPrintSpeed));
             else
                 CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(strPrintSpeed));
             CmdBuff.Add(new byte[] { 0x0A });
             if (m_printer_series == Printer_Series.PRINTER76)
             {
-                if (m_LanguageIndex != LanguageTest.BIG5TEST)
+                if (m_LanguageTest != LanguageTest.BIG5TEST)
                     CmdBuff.Add(System.Text.Encoding.Default.GetBytes(strInternalFont));
                 else
                     CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(strInternalFont));
@@ -1497,46 +1489,46 @@ namespace PrintCmd
             }
             else
             {
-                if (m_LanguageIndex != LanguageTest.BIG5TEST)
+                if (m_LanguageTest != LanguageTest.BIG5TEST)
                     CmdBuff.Add(System.Text.Encoding.Default.GetBytes(strPrintDensity));
                 else
                     CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(strPrintDensity));
                 CmdBuff.Add(new byte[] { 0x0A });
             }
-            if (m_LanguageIndex != LanguageTest.BIG5TEST)
+            if (m_LanguageTest != LanguageTest.BIG5TEST)
                 CmdBuff.Add(System.Text.Encoding.Default.GetBytes(strPrintLifeTime));
             else
                 CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(strPrintLifeTime));
             CmdBuff.Add(new byte[] { 0x0A });
-            if (m_LanguageIndex != LanguageTest.BIG5TEST)
+            if (m_LanguageTest != LanguageTest.BIG5TEST)
                 CmdBuff.Add(System.Text.Encoding.Default.GetBytes(strPowerSupply));
             else
                 CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(strPowerSupply));
             CmdBuff.Add(new byte[] { 0x0A });
-            if (m_LanguageIndex != LanguageTest.BIG5TEST)
+            if (m_LanguageTest != LanguageTest.BIG5TEST)
                 CmdBuff.Add(System.Text.Encoding.Default.GetBytes(strSerialInfo));
             else
                 CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(strSerialInfo));
             CmdBuff.Add(new byte[] { 0x0A });
-            if (m_LanguageIndex != LanguageTest.BIG5TEST)
+            if (m_LanguageTest != LanguageTest.BIG5TEST)
                 CmdBuff.Add(System.Text.Encoding.Default.GetBytes(strParInfo));
             else
                 CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(strParInfo));
             CmdBuff.Add(new byte[] { 0x0A });
-            if (m_LanguageIndex != LanguageTest.BIG5TEST)
+            if (m_LanguageTest != LanguageTest.BIG5TEST)
                 CmdBuff.Add(System.Text.Encoding.Default.GetBytes(strUSBInfo));
             else
                 CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(strUSBInfo));
             CmdBuff.Add(new byte[] { 0x0A });
             if (m_printer_series != Printer_Series.PRINTER76)
             {
-                if (m_LanguageIndex != LanguageTest.BIG5TEST)
+                if (m_LanguageTest != LanguageTest.BIG5TEST)
                     CmdBuff.Add(System.Text.Encoding.Default.GetBytes(strWirelessInfo));
                 else
                     CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(strWirelessInfo));
                 CmdBuff.Add(new byte[] { 0x0A });
             }
-            if (m_LanguageIndex != LanguageTest.BIG5TEST)
+            if (m_LanguageTest != LanguageTest.BIG5TEST)
                 CmdBuff.Add(System.Text.Encoding.Default.GetBytes(strNetInfo));
             else
                 CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(strNetInfo));
@@ -1558,35 +1550,35 @@ namespace PrintCmd
             // 0x80..0xFF. When Fontb is true they print it a second time after ESC ! 0x30.
             if (PrinterMod_Current == Printer_Series.PRINTER80)
             {
-                 byte[] setUpTest = new byte[0x80];
+                 byte[] charCodes = new byte[0x80];
                  for (int o = 0; o < (0x80); o++)
-                     setUpTest[o] = (byte)(0x80 + o);
+                     charCodes[o] = (byte)(0x80 + o);
                  CmdBuff.Add(new byte[] { 0x1B, 0x40, 0x1C, 0x2E, 0x1B, 0x21, 0x00 });
-                 CmdBuff.Add(setUpTest);
+                 CmdBuff.Add(charCodes);
                  CmdBuff.Add(new byte[] { 0x0A });
                  // The block ends with ESC @, which resets the printer, so any font or mode
                  // changed here does not carry over into the next section.
                  if (Fontb == true)
                  {
                      CmdBuff.Add(new byte[] { 0x1B, 0x21, 0x30});
-                     CmdBuff.Add(setUpTest);
+                     CmdBuff.Add(charCodes);
                  }
                  CmdBuff.Add(new byte[] { 0x1B, 0x40});
             }
             else if (PrinterMod_Current == Printer_Series.PRINTER76)
             {
-                 byte[] setUpTest = new byte[0x80];
+                 byte[] charCodes = new byte[0x80];
                  for (int o = 0; o < (0x80); o++)
-                     setUpTest[o] = (byte)(0x80+o);
+                     charCodes[o] = (byte)(0x80+o);
                  CmdBuff.Add(new byte[] {  0x1B, 0x40,
                                            0x1C, 0x2E,
                                            0x1B, 0x21, 0x00 } );
-                 CmdBuff.Add(setUpTest);
+                 CmdBuff.Add(charCodes);
                  CmdBuff.Add(new byte[] { 0x0A });
                  if (Fontb == true)
                  {
                      CmdBuff.Add(new byte[] { 0x1B, 0x21, 0x30});
-                     CmdBuff.Add(setUpTest);
+                     CmdBuff.Add(charCodes);
                  }
                  CmdBuff.Add(new byte[] { 0x1B, 0x40});
             }
@@ -1599,22 +1591,22 @@ namespace PrintCmd
                 byte[] CmdSTDFull = new byte[] { 0x1B, 0x4D, 0x00 };
                 CmdBuff.Add(new byte[] { 0x1B, 0x40});
                 CmdBuff.Add(CmdFontA);
-                byte[] setUpTest = new byte[0x100];
+                byte[] charCodes = new byte[0x100];
                 // Indexes 0 to 0x1F are left as zero bytes, so the 58 sample sends 32 NULs first,
                 // followed by the characters 0x20 through 0xFF.
                 for (int o = 0x20; o < (0x100); o++)
-                    setUpTest[o] = (byte)o;
+                    charCodes[o] = (byte)o;
                 if (Fontb == true)
                 {
                     CmdBuff.Add(CmdStandardFont);
-                    CmdBuff.Add(setUpTest);
+                    CmdBuff.Add(charCodes);
                     CmdBuff.Add(CmdWrap);
                 }
                 // The 58 series prints the table once in font A (ESC M 0). When Fontb is true it
                 // first prints it in font B (ESC M 1). It then re-enables Chinese mode with FS &
                 // before the closing line feed.
                 CmdBuff.Add(CmdSTDFull);
-                CmdBuff.Add(setUpTest);
+                CmdBuff.Add(charCodes);
                 CmdBuff.Add(CmdDefaultPage);
                 CmdBuff.Add(CmdWrap);
             }
@@ -1651,7 +1643,7 @@ namespace PrintCmd
                     fontCount = 32;
                     break;
             }
-            byte[] temp0 = new byte[fontCount];
+            byte[] firstRow = new byte[fontCount];
             int rowNum = 3;
             if (m_LanguageTest == LanguageTest.KOREANTEST) rowNum = 1;
             byte fontHigh = 0xA1;
@@ -1674,11 +1666,11 @@ namespace PrintCmd
             // character, for example A1 A1, A1 A2, and so on.
             for (int ri = 0; ri < fontCount; ri += 2)
             {
-                temp0[ri] = fontLow;
-                temp0[ri + 1] = fontHigh;
+                firstRow[ri] = fontLow;
+                firstRow[ri + 1] = fontHigh;
                 fontHigh++;
             }
-            CmdBuff.Add(temp0);
+            CmdBuff.Add(firstRow);
             CmdBuff.Add(new byte[] { 0x0A });
 
             fontLow = 0xB0;
@@ -1693,7 +1685,7 @@ namespace PrintCmd
                     fontLow = 0x83;
                 }
             }
-            byte[] temp = new byte[fontCount];
+            byte[] rowBytes = new byte[fontCount];
             // In the default branch the first byte keeps rising across rows without being reset,
             // while the second byte rises once per row. For example, on 58, row 0 runs B0..BF with
             // A1, and row 1 runs C0..CF with A2. Byte arithmetic wraps past 0xFF without error.
@@ -1708,8 +1700,8 @@ namespace PrintCmd
                         // with rowNum 1 only a single row is printed.
                         for (int ri = 0; ri < fontCount; ri += 2)
                         {
-                            temp[ri] = fontLow;
-                            temp[ri + 1] = fontHigh;
+                            rowBytes[ri] = fontLow;
+                            rowBytes[ri + 1] = fontHigh;
                             fontHigh++;
                         }
                         fontLow += 1;
@@ -1718,8 +1710,8 @@ namespace PrintCmd
                     {
                         for (int ri = 0; ri < fontCount; ri += 2)
                         {
-                            temp[ri] = fontLow;
-                            temp[ri + 1] = fontHigh;
+                            rowBytes[ri] = fontLow;
+                            rowBytes[ri + 1] = fontHigh;
                             fontLow += 1;
                         }
                         fontHigh += 1;
@@ -1731,8 +1723,8 @@ namespace PrintCmd
                     // byte steps. It continues across rows without being reset.
                     for (int ri = 0; ri < fontCount; ri += 2)
                     {
-                        temp[ri] = fontLow;
-                        temp[ri + 1] = fontHigh;
+                        rowBytes[ri] = fontLow;
+                        rowBytes[ri + 1] = fontHigh;
                         fontHigh++;
                     }
                 }
@@ -1742,22 +1734,22 @@ namespace PrintCmd
                 if (m_LanguageTest == LanguageTest.BIG5TEST)
                 {
                     string s = "";
-                    s = System.Text.Encoding.Default.GetString(temp);
+                    s = System.Text.Encoding.Default.GetString(rowBytes);
                     s = Microsoft.VisualBasic.Strings.StrConv(s, Microsoft.VisualBasic.VbStrConv.TraditionalChinese, 0);
                     CmdBuff.Add(System.Text.Encoding.GetEncoding("big5").GetBytes(s));
                 }
                 else
                 {
-			        byte[] temp5 = new byte[temp.Length];
-			        Array.Copy(temp, temp5, temp.Length);
-                    CmdBuff.Add(temp5);
+			        byte[] rowCopy = new byte[rowBytes.Length];
+			        Array.Copy(rowBytes, rowCopy, rowBytes.Length);
+                    CmdBuff.Add(rowCopy);
                 }
                 CmdBuff.Add(new byte[] { 0x0A });
             }
 
             if (m_LanguageTest == LanguageTest.GB18030TEST)
             {
-                temp = new byte[fontCount * 4];
+                rowBytes = new byte[fontCount * 4];
                 fontLow = 0x40;
                 fontHigh = 0x81;
                 // The two-byte blocks fill only the first fontCount bytes of an array sized
@@ -1766,16 +1758,16 @@ namespace PrintCmd
                 {
                     for (int ri = 0; ri < fontCount; ri += 2)
                     {
-                        temp[ri] = fontHigh;
-                        temp[ri + 1] = fontLow;
+                        rowBytes[ri] = fontHigh;
+                        rowBytes[ri + 1] = fontLow;
                         fontLow += 1;
 
                     }
                     fontHigh += 1;
                     fontLow = 0x40;
-                    byte[] temp5 = new byte[temp.Length];
-                    Array.Copy(temp, temp5, temp.Length);
-			        CmdBuff.Add(temp5);
+                    byte[] rowCopy = new byte[rowBytes.Length];
+                    Array.Copy(rowBytes, rowCopy, rowBytes.Length);
+			        CmdBuff.Add(rowCopy);
                 }
 
                 fontLow = 0x40;
@@ -1784,16 +1776,16 @@ namespace PrintCmd
                 {
                     for (int ri = 0; ri < fontCount; ri += 2)
                     {
-                        temp[ri] = fontHigh;
-                        temp[ri + 1] = fontLow;
+                        rowBytes[ri] = fontHigh;
+                        rowBytes[ri + 1] = fontLow;
                         fontLow += 1;
 
                     }
                     fontHigh += 1;
                     fontLow = 0x40;
-                    byte[] temp5 = new byte[temp.Length];
-                    Array.Copy(temp, temp5, temp.Length);
-                    CmdBuff.Add(temp5);
+                    byte[] rowCopy = new byte[rowBytes.Length];
+                    Array.Copy(rowBytes, rowCopy, rowBytes.Length);
+                    CmdBuff.Add(rowCopy);
                 }
 
                 byte byte1 = 0x81, byte2 = 0x81, byte3 = 0x31, byte4 = 0x30;
@@ -1804,18 +1796,18 @@ namespace PrintCmd
                 {
                     for (int ri = 0; ri < (fontCount * 2); ri += 4)
                     {
-                        temp[ri] = byte1;
-                        temp[ri + 1] = byte3;
-                        temp[ri + 2] = byte2;
-                        temp[ri + 3] = byte4;
+                        rowBytes[ri] = byte1;
+                        rowBytes[ri + 1] = byte3;
+                        rowBytes[ri + 2] = byte2;
+                        rowBytes[ri + 3] = byte4;
                         byte2 += 1;
 
                     }
                     byte3 += 1;
                     byte2 = 0x81;
-                    byte[] temp5 = new byte[temp.Length];
-                    Array.Copy(temp, temp5, temp.Length);
-                    CmdBuff.Add(temp5);
+                    byte[] rowCopy = new byte[rowBytes.Length];
+                    Array.Copy(rowBytes, rowCopy, rowBytes.Length);
+                    CmdBuff.Add(rowCopy);
                 }
                 CmdBuff.Add(new byte[] { 0x0A });
             }
@@ -1827,17 +1819,17 @@ namespace PrintCmd
             List<byte[]> CmdBuff = new List<byte[]>();
             CmdBuff.Add(new byte[] { 0xB4, 0xF2, 0xD3, 0xA1, 0xD5, 0xEB, 0xBC, 0xEC, 0xB2, 0xE2, 0x0A });
             CmdBuff.Add(new byte[] { 0x1B, 0x26, 0x02, 0x21, 0x29, 0x0A });
-            int Sjs = 7;
-            while (Sjs >= 0)
+            int bitIndex = 7;
+            while (bitIndex >= 0)
             {
                 CmdBuff.Add(new byte[] { 0xFF, 0x80 });
-                // 1 << Sjs moves the single set bit down one position per line, 0x80 first and
+                // 1 << bitIndex moves the single set bit down one position per line, 0x80 first and
                 // 0x01 last.
-                byte aa = (byte)(1 << Sjs);
+                byte pinMask = (byte)(1 << bitIndex);
                 for (int sd = 0; sd < 9; sd++)
-                    CmdBuff.Add(new byte[] { aa, 0x00 });
+                    CmdBuff.Add(new byte[] { pinMask, 0x00 });
                 CmdBuff.Add(new byte[] { 0x0A });
-                Sjs--;
+                bitIndex--;
             }
             CmdBuff.Add(new byte[] { 0xFF, 0x80, 0x00, 0x80, 0x00, 0x80, 0x00, 0x80, 0x00, 0x80, 0x00, 0x80, 0x00, 0x80, 0x00, 0x80, 0x00, 0x80, 0x00, 0x80 });
             for (int sd = 0; sd < 9; sd++)
