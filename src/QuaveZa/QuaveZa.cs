@@ -698,18 +698,17 @@ namespace QuaveZa
         {
             if (cbPrinterMod.SelectedIndex >= 0)
             {
-                int ModIndex = this.cbPrinterMod.SelectedIndex;
                 if (this.PrinterMod_Current == PrinterMod.PRINTER58)
                 {
-                    PrintCmd.ReceiptPrintCmd.PrinterMod_Series = (uint)((int)PrintCmd.ReceiptPrintCmd.print58[cbPrinterMod.SelectedIndex]);
+                    PrintCmd.ReceiptPrintCmd.PrinterMod_Series = (uint)PrintCmd.ReceiptPrintCmd.print58[cbPrinterMod.SelectedIndex];
                 }
                 else if (this.PrinterMod_Current == PrinterMod.PRINTER76)
                 {
-                    PrintCmd.ReceiptPrintCmd.PrinterMod_Series = (uint)((int)PrintCmd.ReceiptPrintCmd.print76[cbPrinterMod.SelectedIndex]);
+                    PrintCmd.ReceiptPrintCmd.PrinterMod_Series = (uint)PrintCmd.ReceiptPrintCmd.print76[cbPrinterMod.SelectedIndex];
                 }
                 else if ((this.PrinterMod_Current & PrinterMod.PRINTER80) == PrinterMod.PRINTER80)
                 {
-                    PrintCmd.ReceiptPrintCmd.PrinterMod_Series = (uint)((int)PrintCmd.ReceiptPrintCmd.print80[cbPrinterMod.SelectedIndex]);
+                    PrintCmd.ReceiptPrintCmd.PrinterMod_Series = (uint)PrintCmd.ReceiptPrintCmd.print80[cbPrinterMod.SelectedIndex];
                 }
 
             }
@@ -761,8 +760,7 @@ namespace QuaveZa
                     {
                         this.CheckStateMod = 2;
                         byte[] stateCmd = new byte[] { 0x1b, 0x76 };
-                        int result = this.SocketCmd.Send(stateCmd);
-                        return result;
+                        return this.SocketCmd.Send(stateCmd);
                     }
                 default:
                     return 0;
@@ -790,14 +788,13 @@ namespace QuaveZa
                     this.b_GetDatastate = true;
                     this.timerGetState.Interval = 0x3e8;
                     this.timerGetState.Enabled = true;
-                    int i = this.sendCheckStateCmd();
-                    if (i == 1)
+                    if (this.sendCheckStateCmd() == 1)
                     {
-                        this.lbMsgAppend(this.NetRecInfo);
+                        this.SetStateMsg(this.NetRecInfo);
                     }
                     else
                     {
-                        this.lbMsgAppend(this.str_SendTimeout);
+                        this.SetStateMsg(this.str_SendTimeout);
                     }
                     this.picShowState.Refresh();
                 }
@@ -919,8 +916,8 @@ namespace QuaveZa
                 }
                 // The light first: setting it writes the connected message, which the state follows.
                 this.b_PortState = true;
-                this.lbMsgAppend(msg);
-                this.picRefreshAppend();
+                this.SetStateMsg(msg);
+                this.RefreshStateLight();
                 this.BeginInvoke(new MethodInvoker(this.timerGetState.Stop));
             }
         }
@@ -950,8 +947,7 @@ namespace QuaveZa
         private void QuaveZa_Load(object sender, EventArgs e)
         {
             Version ver = new Version(Application.ProductVersion);
-            string version = ver.ToString();
-            base.Text = base.Text + " V" + version;
+            base.Text = base.Text + " V" + ver.ToString();
             this.Current_OsVision = this.GetSystemVisvion();
             // ReadSettings runs before a port is chosen. The text changes it causes in the address
             // boxes therefore cannot start a TCP/IP probe.
@@ -1191,10 +1187,6 @@ namespace QuaveZa
             PlatformID platformID = osInfo.Platform;
             int MajorVersion = osInfo.Version.Major;
             int MinorVersion = osInfo.Version.Minor;
-            int BuildNumber = osInfo.Version.Build;
-            int RevisionNumber = osInfo.Version.Revision;
-            int MajorRevision = osInfo.Version.MajorRevision;
-            int MinorRevision = osInfo.Version.MinorRevision;
             switch (platformID)
             {
                 case PlatformID.Win32Windows:
@@ -1284,8 +1276,7 @@ namespace QuaveZa
         /// </summary>
         public static string FromASCIIByteArray(byte[] characters)
         {
-            ASCIIEncoding encoding = new ASCIIEncoding();
-            return encoding.GetString(characters);
+            return new ASCIIEncoding().GetString(characters);
         }
 
         /// <summary>
@@ -1293,8 +1284,7 @@ namespace QuaveZa
         /// </summary>
         public static string FromUnicodeByteArray(byte[] characters)
         {
-            UnicodeEncoding encoding = new UnicodeEncoding();
-            return encoding.GetString(characters);
+            return new UnicodeEncoding().GetString(characters);
         }
 
         /// <summary>
@@ -1393,14 +1383,14 @@ namespace QuaveZa
             // Any other mod sends zero in both bytes.
             if (mod == 0x4c)
             {
-                blackmarkCmd[7] = (byte)Math.Round((double)(resultLength / 0.176 % 256.0));
-                blackmarkCmd[8] = (byte)((double)(resultLength / 0.176 / 256.0));
+                blackmarkCmd[7] = (byte)Math.Round(resultLength / 0.176 % 256.0);
+                blackmarkCmd[8] = (byte)(resultLength / 0.176 / 256.0);
                 this.SendData2Printer(cutpaper);
             }
             else if ((mod == 0x50) || (mod == 0x3a))
             {
-                blackmarkCmd[7] = (byte)Math.Round((double)(resultLength / 0.125 % 256.0));
-                blackmarkCmd[8] = (byte)((double)(resultLength / 0.125 / 256.0));
+                blackmarkCmd[7] = (byte)Math.Round(resultLength / 0.125 % 256.0);
+                blackmarkCmd[8] = (byte)(resultLength / 0.125 / 256.0);
             }
             this.SendData2Printer(blackmarkCmd);
             this.EndPrinter();
@@ -1467,13 +1457,12 @@ namespace QuaveZa
             else if ((this.PrinterMod_Current == PrinterMod.PRINTER58) ||
                 ((this.PrinterMod_Current & PrinterMod.PRINTER80) == PrinterMod.PRINTER80))
             {
-                byte[] linefeed = new byte[] { 10 };
-                byte[] selectChineseChar = new byte[] { 0x1c, 0x2e };
+                byte[] cancelChineseMode = new byte[] { 0x1c, 0x2e };
                 byte[] selectCnCode = new byte[] { 0x1c, 0x26, 10 };
-                byte[] selectFont8x16 = new byte[] { 0x1b, 0x4d, 1 };
-                byte[] Font8x16 = new byte[] { 0x1b, 0x4d, 0 };
+                byte[] selectFontB = new byte[] { 0x1b, 0x4d, 1 };
+                byte[] selectFontA = new byte[] { 0x1b, 0x4d, 0 };
 
-                this.SendData2Printer(selectChineseChar);
+                this.SendData2Printer(cancelChineseMode);
                 byte[] pageData = new byte[256];
                 for (int i = 0; i < 256; i++)
                 {
@@ -1481,11 +1470,11 @@ namespace QuaveZa
                 }
                 if (Fontb)
                 {
-                    this.SendData2Printer(selectFont8x16);
+                    this.SendData2Printer(selectFontB);
                     this.SendData2Printer(pageData);
                 }
 
-                this.SendData2Printer(Font8x16);
+                this.SendData2Printer(selectFontA);
                 this.SendData2Printer(pageData);
                 this.SendData2Printer(selectCnCode);
                 this.SendData2Printer(PrintCmd.ReceiptPrintCmd.CutPaper(0x42, 0x48));
@@ -1579,7 +1568,7 @@ namespace QuaveZa
         public void PrintPortLink()
         {
             this.b_ConnetingState = true;
-            this.picRefreshAppend();
+            this.RefreshStateLight();
             this.b_NoReturnData = false;
             if (this.m_CurrentPortType == PortType.PORTSOCKET)
             {
@@ -1600,7 +1589,7 @@ namespace QuaveZa
                 }
                 catch (Exception ex)
                 {
-                    this.lbMsgAppend(ex.ToString());
+                    this.SetStateMsg(ex.ToString());
                 }
             }
             else if (this.m_CurrentPortType == PortType.PORTUART)
@@ -1665,7 +1654,7 @@ namespace QuaveZa
             // repaints. So the light ends on the green or red chosen by the port result, not on
             // the connecting blue.
             this.b_ConnetingState = false;
-            this.picRefreshAppend();
+            this.RefreshStateLight();
         }
 
         /// <summary>
@@ -1684,8 +1673,8 @@ namespace QuaveZa
         {
             this.StartPrinter();
             this.SendData2Printer(new byte[] { 0x1b, 0x40, 0x1b, 0x55, 0, 0x1b, 0x33, 14 });
-            byte[] bbb = new byte[printwidth];
-            memset(bbb, 0x48, printwidth);
+            byte[] testLine = new byte[printwidth];
+            memset(testLine, 0x48, printwidth);
             this.SendData2Printer(new byte[] { 0x1b, 0x21, 0x30 });
             this.SendData2Printer(new byte[] { 0x1b, 0x61, 1 });
             this.SendData2Printer("THE BEGINNING\r\n");
@@ -1702,7 +1691,7 @@ namespace QuaveZa
             this.SendData2Printer(new byte[] { 0x1b, 0x61, 1 });
             for (int i = 0; i < 5; i++)
             {
-                this.SendData2Printer(bbb);
+                this.SendData2Printer(testLine);
                 byte[] sendstr = new byte[] { 10 };
                 this.SendData2Printer(sendstr);
             }
@@ -1820,65 +1809,59 @@ namespace QuaveZa
 
         public bool SendUTF8toPrinter(string str)
         {
-            byte[] b_Str = Encoding.UTF8.GetBytes(str);
-            return this.SendData2Printer(b_Str);
+            return this.SendData2Printer(Encoding.UTF8.GetBytes(str));
         }
 
         public bool SendGb2312toPrinter(string str)
         {
-            byte[] b_Str = Encoding.GetEncoding("gb2312").GetBytes(str);
-            return this.SendData2Printer(b_Str);
+            return this.SendData2Printer(Encoding.GetEncoding("gb2312").GetBytes(str));
         }
 
         public bool SendGb18030toPrinter(string str)
         {
-            byte[] b_Str = Encoding.GetEncoding("gb18030").GetBytes(str);
-            return this.SendData2Printer(b_Str);
+            return this.SendData2Printer(Encoding.GetEncoding("gb18030").GetBytes(str));
         }
 
         public bool SendBig5toPrinter(string str)
         {
-            byte[] b_Str = Encoding.GetEncoding("big5").GetBytes(str);
-            return this.SendData2Printer(b_Str);
+            return this.SendData2Printer(Encoding.GetEncoding("big5").GetBytes(str));
         }
 
         public bool SendKsc5601toPrinter(string str)
         {
-            byte[] b_Str = Encoding.GetEncoding("ksc5601").GetBytes(str);
-            return this.SendData2Printer(b_Str);
+            return this.SendData2Printer(Encoding.GetEncoding("ksc5601").GetBytes(str));
         }
 
         public bool SendArabicToPrinter(string str)
         {
-            byte[] b_Str = Encoding.GetEncoding(1256).GetBytes(str);
-            return this.SendData2Printer(b_Str);
+            return this.SendData2Printer(Encoding.GetEncoding(1256).GetBytes(str));
         }
 
         /// <summary>
         /// If no port type is selected, this returns false without sending.
         /// </summary>
-        public bool SendData2Printer(byte[] str)
+        public bool SendData2Printer(byte[] data)
         {
             bool bRet = false;
             if (this.m_CurrentPortType == PortType.PORTUSB)
             {
-                bRet = this.NewUsb.SendData2USB(str, str.Length);
+                bRet = this.NewUsb.SendData2USB(data, data.Length);
             }
             else if (this.m_CurrentPortType == PortType.PORTUART)
             {
-                bRet = this.UartSendData(str, str.Length);
+                bRet = this.UartSendData(data, data.Length);
             }
             else if (this.m_CurrentPortType == PortType.PORTSOCKET)
             {
-                bRet = this.SocketPrint.SendOnly(str);
+                bRet = this.SocketPrint.SendOnly(data);
             }
             else if (this.m_CurrentPortType == PortType.PORTLPT)
             {
-                bRet = this.NewLpt.SendData2LPT(this.m_CurrentLptPort, str);
+                bRet = this.NewLpt.SendData2LPT(this.m_CurrentLptPort, data);
             }
             else if (this.m_CurrentPortType == PortType.PORTDRIVER)
             {
-                LoadPOSDll.POS_WriteFile(this.Gp_IntPtr, str, (uint)str.Length);
+                LoadPOSDll.POS_WriteFile(this.Gp_IntPtr, data, (uint)data.Length);
                 bRet = true;
             }
             return bRet;
@@ -1906,8 +1889,7 @@ namespace QuaveZa
         /// </summary>
         public bool SendData2Printer(string str)
         {
-            byte[] b_Str = Encoding.Default.GetBytes(str);
-            return this.SendData2Printer(b_Str);
+            return this.SendData2Printer(Encoding.Default.GetBytes(str));
         }
 
         private bool UartSendData(byte[] buf, int SendLength)
@@ -1926,8 +1908,8 @@ namespace QuaveZa
                         if (retry <= 0)
                         {
                             this.brushPen = Brushes.Red;
-                            this.lbMsgAppend(this.str_SendTimeout);
-                            this.picRefreshAppend();
+                            this.SetStateMsg(this.str_SendTimeout);
+                            this.RefreshStateLight();
                             return false;
                         }
                     }
@@ -1956,7 +1938,7 @@ namespace QuaveZa
             }
             catch (Exception ex)
             {
-                this.lbMsgAppend(ex.ToString());
+                this.SetStateMsg(ex.ToString());
                 return false;
             }
         }
@@ -1967,7 +1949,7 @@ namespace QuaveZa
 
         /// <summary>
         /// SerialPort raises this on a worker thread, not the UI thread, so UI updates go through
-        /// lbMsgAppend and picRefreshAppend, and the timer is stopped on the UI thread. Bytes that arrive while no status query is pending are
+        /// SetStateMsg and RefreshStateLight, and the timer is stopped on the UI thread. Bytes that arrive while no status query is pending are
         /// read and dropped.
         /// </summary>
         private void serialPort_GP_DataReceived(object sender, SerialDataReceivedEventArgs e)
@@ -2025,8 +2007,8 @@ namespace QuaveZa
                 }
                 // The light first: setting it writes the connected message, which the state follows.
                 this.b_PortState = true;
-                this.lbMsgAppend(msg);
-                this.picRefreshAppend();
+                this.SetStateMsg(msg);
+                this.RefreshStateLight();
             }
         }
 
@@ -2286,8 +2268,7 @@ namespace QuaveZa
 
         private void picShowState_Paint(object sender, PaintEventArgs e)
         {
-            Graphics g = e.Graphics;
-            g.FillEllipse(this.brushPen, e.ClipRectangle);
+            e.Graphics.FillEllipse(this.brushPen, e.ClipRectangle);
         }
 
         private void picShowState_Click(object sender, EventArgs e)
@@ -2310,7 +2291,7 @@ namespace QuaveZa
         /// From a worker thread, the text is set through Invoke, which blocks until the UI thread
         /// has applied it.
         /// </summary>
-        private void lbMsgAppend(string str)
+        private void SetStateMsg(string str)
         {
             if (this.lbStateMsg.InvokeRequired)
             {
@@ -2332,7 +2313,7 @@ namespace QuaveZa
             }
         }
 
-        private void picRefreshAppend()
+        private void RefreshStateLight()
         {
             if (this.picShowState.InvokeRequired)
             {
@@ -2345,7 +2326,7 @@ namespace QuaveZa
                 }
                 catch (Exception ex)
                 {
-                    this.lbMsgAppend(ex.ToString());
+                    this.SetStateMsg(ex.ToString());
                 }
             }
             else
@@ -2384,8 +2365,7 @@ namespace QuaveZa
 
         public System.IO.Stream BytesToStream(byte[] bytes)
         {
-            System.IO.Stream stream = new System.IO.MemoryStream(bytes);
-            return stream;
+            return new System.IO.MemoryStream(bytes);
         }
 
         /// <summary>
@@ -2413,17 +2393,16 @@ namespace QuaveZa
             NvCmd[4] = (byte)filename.Length;
             this.SendData2Printer(NvCmd);
 
-            byte[] NvSplit = new byte[] { 0x80, 0x40, 0x20, 0x10, 8, 4, 2, 1 };
-            byte[] bites2write = new byte[] { 0x7f, 0xbf, 0xdf, 0xef, 0xf7, 0xfb, 0xfd, 0xfe };
+            byte[] bits = new byte[] { 0x80, 0x40, 0x20, 0x10, 8, 4, 2, 1 };
+            byte[] bitsNot = new byte[] { 0x7f, 0xbf, 0xdf, 0xef, 0xf7, 0xfb, 0xfd, 0xfe };
             uint w = 0;
             uint h = 0;
             foreach (string str in filename)
             {
                 StreamReader sr = new StreamReader(str);
-                byte[] aa = this.StreamToBytes(sr.BaseStream);
+                byte[] fileBytes = this.StreamToBytes(sr.BaseStream);
                 sr.Close();
-                byte b58 = aa[28];
-                Stream im = new MemoryStream();
+                byte bitsPerPixel = fileBytes[28];
                 Image oriIM = System.Drawing.Image.FromFile(str);
                 w = (uint)(oriIM.Width);
                 h = (uint)(oriIM.Height);
@@ -2444,44 +2423,43 @@ namespace QuaveZa
                 int rl = 0;
                 int gl = 0;
                 int bl = 0;
-                double sl = 0.0;
+                double sl_r = 0.0;
                 double sl_b = 0.0;
                 double sl_g = 0.0;
-                double all = oriIM.Width * oriIM.Height;
-                byte[] BMPIMGALLTIMG = new byte[((w * h) / 8)];
-                for (int ld = 0; ld < oriIM.Width; ld++)
+                double pixelCount = oriIM.Width * oriIM.Height;
+                for (int x = 0; x < oriIM.Width; x++)
                 {
                     al = 0;
                     rl = 0;
                     gl = 0;
                     bl = 0;
-                    for (int wd = 0; wd < oriIM.Height; wd++)
+                    for (int y = 0; y < oriIM.Height; y++)
                     {
-                        Color pixnew = prtBitmap.GetPixel(ld, wd);
+                        Color pixnew = prtBitmap.GetPixel(x, y);
                         al = pixnew.A;
                         rl = pixnew.R;
                         gl = pixnew.G;
                         bl = pixnew.B;
-                        sl += rl;
+                        sl_r += rl;
                         sl_g += gl;
                         sl_b += bl;
                     }
                 }
-                byte avgR = (byte)(sl / all);
-                byte avgG = (byte)(sl_g / all);
-                byte avgB = (byte)(sl_b / all);
-                for (int ld = 0; ld < oriIM.Width; ld++)
+                byte avgR = (byte)(sl_r / pixelCount);
+                byte avgG = (byte)(sl_g / pixelCount);
+                byte avgB = (byte)(sl_b / pixelCount);
+                for (int x = 0; x < oriIM.Width; x++)
                 {
-                    for (int wd = 0; wd < oriIM.Height; wd++)
+                    for (int y = 0; y < oriIM.Height; y++)
                     {
-                        Color pixnew = prtBitmap.GetPixel(ld, wd);
-                        // Dots are stored column by column. Column ld starts at ld × h / 8, and
+                        Color pixnew = prtBitmap.GetPixel(x, y);
+                        // Dots are stored column by column. Column x starts at x × h / 8, and
                         // each byte holds eight vertical dots. With h = 56, the dot at (2, 9)
                         // lands in byte 2 × 7 + 1 = 15. A dot is set when its weighted brightness
                         // (0.299, 0.587, 0.114) is below the threshold built from the averages
                         // above.
                         if (pixnew.R * 0.299 + pixnew.G * 0.587 + pixnew.B * 0.114 < avgR * 0.299 + avgG * 0.587 + avgB * 0.114)
-                            BMPIMGByte[ld * h / 8 + wd / 8] |= NvSplit[wd % 8];
+                            BMPIMGByte[x * h / 8 + y / 8] |= bits[y % 8];
 
                     }
                 }
@@ -2496,8 +2474,8 @@ namespace QuaveZa
                 prtBitmap.Dispose();
                 oriIM.Dispose();
             }
-            byte[] cutpaper = { 10 };
-            this.SendData2Printer(cutpaper);
+            byte[] linefeed = { 10 };
+            this.SendData2Printer(linefeed);
         }
 
         public void SerialPort_Set()
@@ -2610,39 +2588,39 @@ namespace QuaveZa
             set
             {
                 this.b_portstate = value;
-                MethodInvoker Enabled = null;
-                MethodInvoker enabled = null;
+                MethodInvoker enablePanels = null;
+                MethodInvoker disablePanels = null;
                 if (this.b_portstate)
                 {
                     this.brushPen = Brushes.Green;
-                    if (Enabled == null)
+                    if (enablePanels == null)
                     {
-                        Enabled = delegate
+                        enablePanels = delegate
                         {
                             this.Pin58Control.Enabled = true;
                             this.Pin76Control.Enabled = true;
                             this.Pin80Control.Enabled = true;
                         };
                     }
-                    this.Invoke(Enabled);
-                    this.lbMsgAppend(this.str_ConnectSuccess);
+                    this.Invoke(enablePanels);
+                    this.SetStateMsg(this.str_ConnectSuccess);
                 }
                 else
                 {
                     this.brushPen = Brushes.Red;
-                    if (enabled == null)
+                    if (disablePanels == null)
                     {
-                        enabled = delegate
+                        disablePanels = delegate
                         {
                             this.Pin58Control.Enabled = false;
                             this.Pin76Control.Enabled = false;
                             this.Pin80Control.Enabled = false;
                         };
                     }
-                    this.Invoke(enabled);
-                    this.lbMsgAppend(this.str_ConnectFail);
+                    this.Invoke(disablePanels);
+                    this.SetStateMsg(this.str_ConnectFail);
                 }
-                this.picRefreshAppend();
+                this.RefreshStateLight();
             }
         }
 
@@ -2659,23 +2637,23 @@ namespace QuaveZa
             set
             {
                 this.b_connectingstate = value;
-                MethodInvoker Enabled = null;
+                MethodInvoker disablePanels = null;
                 if (this.b_connectingstate)
                 {
                     this.brushPen = Brushes.Blue;
-                    if (Enabled == null)
+                    if (disablePanels == null)
                     {
-                        Enabled = delegate
+                        disablePanels = delegate
                         {
                             this.Pin58Control.Enabled = false;
                             this.Pin76Control.Enabled = false;
                             this.Pin80Control.Enabled = false;
                         };
                     }
-                    this.Invoke(Enabled);
-                    this.lbMsgAppend(this.str_Connecting);
+                    this.Invoke(disablePanels);
+                    this.SetStateMsg(this.str_Connecting);
                 }
-                this.picRefreshAppend();
+                this.RefreshStateLight();
             }
         }
 
@@ -2695,9 +2673,9 @@ namespace QuaveZa
                 {
                     this.b_NoReturnData = false;
                     this.brushPen = Brushes.Black;
-                    this.lbMsgAppend(this.str_Connecterror);
+                    this.SetStateMsg(this.str_Connecterror);
                 }
-                this.picRefreshAppend();
+                this.RefreshStateLight();
             }
         }
     }
