@@ -68,14 +68,13 @@ namespace QuaveZa
             // If neither radio button is checked, only StartPrinter and EndPrinter run.
             if (rb_Selftest_ESC.Checked)
             {
-                byte[] myeseday = new byte[12] { 0x1F, 0x1B, 0x1F, 0x93, 0x10, 0x11, 0x12, 0x15, 0x16, 0x17, 0x10, 0x00 };
+                byte[] selfTestCmd = new byte[12] { 0x1F, 0x1B, 0x1F, 0x93, 0x10, 0x11, 0x12, 0x15, 0x16, 0x17, 0x10, 0x00 };
 
-                SendData2Printer(myeseday);
+                SendData2Printer(selfTestCmd);
             }
             else if (rb_Selftest_TSC.Checked)
             {
-                string mycmd = "SELFTEST\r\n";
-                SendData2Printer(mycmd);
+                SendData2Printer("SELFTEST\r\n");
             }
             EndPrinter();
         }
@@ -88,55 +87,55 @@ namespace QuaveZa
             // Starting from 0xff means any bit a group does not write stays 1. With the designer
             // defaults (cut and beep on, density and black mark off, GB18030, 9600) the byte stays
             // 0xFF. Cut off, BIG5 and 115200 give 0xFE, then 0xEE, then 0x6E.
-            byte temp = 0xff;
+            byte dipByte = 0xff;
 
             //依截刀模式設置DIPSW
             #region DIP1-1 截刀模式
-            if (checkBox_Cut.Checked) temp |= 0x01;
-            else temp &= 0xfe;
+            if (checkBox_Cut.Checked) dipByte |= 0x01;
+            else dipByte &= 0xfe;
             #endregion
 
             //依蜂鳴器設置DIPSW
             #region DIP1-2 蜂鳴器
-            if (checkBox_Beep.Checked) temp |= 0x02;
-            else temp &= 0xfd;
+            if (checkBox_Beep.Checked) dipByte |= 0x02;
+            else dipByte &= 0xfd;
             #endregion
 
             //依列印濃度設置DIPSW
             #region DIP1-3 列印濃度
-            if (checkBox_Density.Checked) temp &= 0xfb;
-            else temp |= 0x04;
+            if (checkBox_Density.Checked) dipByte &= 0xfb;
+            else dipByte |= 0x04;
             #endregion
 
             //以Blackmark設置DIPSW
             #region DIP1-4 黑標模式
-            if (checkBox_BlackMark.Checked) temp &= 0xf7;
-            else temp |= 0x08;
+            if (checkBox_BlackMark.Checked) dipByte &= 0xf7;
+            else dipByte |= 0x08;
             #endregion
 
             //依語系設置DIPSW
             #region DIP1-5/1-6語系選擇
             if (rb_GB18030.Checked)
             {
-                // Bits 4–5 must be cleared before the OR. Because temp starts at 0xff, an OR alone
+                // Bits 4–5 must be cleared before the OR. Because dipByte starts at 0xff, an OR alone
                 // could never produce 0x10, 0x20 or 0x00.
-                temp &= 0xcf;
-                temp |= 0x30;
+                dipByte &= 0xcf;
+                dipByte |= 0x30;
             }
             else if (rb_KOREAN.Checked)
             {
-                temp &= 0xcf;
-                temp |= 0x10;
+                dipByte &= 0xcf;
+                dipByte |= 0x10;
             }
             else if (rb_BIG5.Checked)
             {
-                temp &= 0xcf;
-                temp |= 0x20;
+                dipByte &= 0xcf;
+                dipByte |= 0x20;
             }
             else if (rb_ALPAHNUM.Checked)
             {
                 // Alphanumeric is the only choice that leaves bits 4–5 at 00.
-                temp &= 0xcf;
+                dipByte &= 0xcf;
             }
             #endregion
 
@@ -146,30 +145,30 @@ namespace QuaveZa
             {
                 // Bits 6–7 hold the baud rate: 9600 is 11, 115200 is 01, 19200 is 10 and 38400 is
                 // 00.
-                temp &= 0x3f;
-                temp |= 0xc0;
+                dipByte &= 0x3f;
+                dipByte |= 0xc0;
             }
             else if (rb_115200bps.Checked)
             {
-                temp &= 0x3f;
-                temp |= 0x40;
+                dipByte &= 0x3f;
+                dipByte |= 0x40;
             }
             else if (rb_19200bps.Checked)
             {
-                temp &= 0x3f;
-                temp |= 0x80;
+                dipByte &= 0x3f;
+                dipByte |= 0x80;
             }
             else if (rb_38400bps.Checked)
             {
-                temp &= 0x3f;
-                temp |= 0x00;
+                dipByte &= 0x3f;
+                dipByte |= 0x00;
             }
             #endregion
 
             // Ten fixed bytes, then the switch byte at index 10. The array length must stay 11 so
             // that index stays valid.
             byte[] mFunctionSet = new byte[11] { 0x1F, 0x1B, 0x1F, 0xA3, 0x10, 0x11, 0x12, 0x13, 0x14, 0x15, 0x00 };
-            mFunctionSet[10] = temp;
+            mFunctionSet[10] = dipByte;
             SendData2Printer(mFunctionSet);
 
             // A single line feed is sent after the frame, as in the other byte-frame handlers on
@@ -186,11 +185,11 @@ namespace QuaveZa
             StartPrinter();
             // Bits 0–2 are never written here, so they are always sent as 1. Perforated paper,
             // cutter/drawer and paper end/copy are active-low: checking the box clears the bit.
-            byte temp = 0xff;
+            byte dipByte = 0xff;
 
             //依孔洞紙設置DIPSW
-            if (cb_PerforatedPaper.Checked) temp &= 0xf7;
-            else temp |= 0x08;
+            if (cb_PerforatedPaper.Checked) dipByte &= 0xf7;
+            else dipByte |= 0x08;
 
             //依紙張寬度設置DIPSW
             if (rb_48cpl.Checked)
@@ -198,35 +197,35 @@ namespace QuaveZa
                 // Only 11, 01 and 10 can be written to bits 4–5. With the defaults (48 cpl,
                 // nothing checked) the byte is 0xFF. 32 cpl with cutter/drawer checked gives 0xEF,
                 // then 0xAF.
-                temp &= 0xcf;
-                temp |= 0x30;
+                dipByte &= 0xcf;
+                dipByte |= 0x30;
             }
             else if (rb_42cpl.Checked)
             {
-                temp &= 0xcf;
-                temp |= 0x10;
+                dipByte &= 0xcf;
+                dipByte |= 0x10;
             }
             else if (rb_32cpl.Checked)
             {
-                temp &= 0xcf;
-                temp |= 0x20;
+                dipByte &= 0xcf;
+                dipByte |= 0x20;
             }
 
 
             //依截刀/錢櫃設置DIPSW
-            if (cb_Cutter_Drawer.Checked) temp &= 0xbf;
-            else temp |= 0x40;
+            if (cb_Cutter_Drawer.Checked) dipByte &= 0xbf;
+            else dipByte |= 0x40;
 
 
             //依紙盡/複印模式設置DIPSW
-            if (cb_PaperEnd_CopyMod.Checked) temp &= 0x7f;
-            else temp |= 0x80;
+            if (cb_PaperEnd_CopyMod.Checked) dipByte &= 0x7f;
+            else dipByte |= 0x80;
 
 
             // Same frame layout as DIP1, with 0xA4 in place of 0xA3. The switch byte again goes at
             // index 10.
             byte[] mFunctionSet = new byte[11] { 0x1F, 0x1B, 0x1F, 0xA4, 0x10, 0x11, 0x12, 0x13, 0x14, 0x15, 0x00 };
-            mFunctionSet[10] = temp;
+            mFunctionSet[10] = dipByte;
             SendData2Printer(mFunctionSet);
 
             mFunctionSet = new byte[1] { 0x0A };        //換行
@@ -255,8 +254,8 @@ namespace QuaveZa
                 byte[] mySet = new byte[8] { 0x1F, 0x1B, 0x1F, 0xFC ,0x01 ,0x02 ,0x03, 0x11 };
                 SendData2Printer(mySet);
             }
-            byte[] MyByte = new byte[1] { 0x0A };        //換行
-            SendData2Printer(MyByte);
+            byte[] lineFeed = new byte[1] { 0x0A };        //換行
+            SendData2Printer(lineFeed);
             EndPrinter();
         }
         #endregion
@@ -269,17 +268,17 @@ namespace QuaveZa
             // Index 4 carries the choice: 0x55 when checked, 0x33 when unchecked.
             if (checkBox_DisplayUSBdisk.Checked)
             {
-                byte[] temp1 = new byte[5] { 0x1F, 0x1B, 0x1F, 0x23, 0x55 };
-                SendData2Printer(temp1);
+                byte[] showUsbDiskCmd = new byte[5] { 0x1F, 0x1B, 0x1F, 0x23, 0x55 };
+                SendData2Printer(showUsbDiskCmd);
             }
             else
             {
-                byte[] temp2 = new byte[5] { 0x1F, 0x1B, 0x1F, 0x23, 0x33 };
-                SendData2Printer(temp2);
+                byte[] hideUsbDiskCmd = new byte[5] { 0x1F, 0x1B, 0x1F, 0x23, 0x33 };
+                SendData2Printer(hideUsbDiskCmd);
             }
 
-            byte[] MyByte = new byte[1] { 0x0A };        //換行
-            SendData2Printer(MyByte);
+            byte[] lineFeed = new byte[1] { 0x0A };        //換行
+            SendData2Printer(lineFeed);
             EndPrinter();
         }
         #endregion
@@ -290,16 +289,16 @@ namespace QuaveZa
             StartPrinter();
             if (checkBox_USBChar.Checked)
             {
-                byte[] Data1 = new byte[5] { 0x1F, 0x1B, 0x1F, 0x21, 0x55 }; //以USB方式傳輸
-                SendData2Printer(Data1);
+                byte[] usbModeCmd = new byte[5] { 0x1F, 0x1B, 0x1F, 0x21, 0x55 }; //以USB方式傳輸
+                SendData2Printer(usbModeCmd);
             }
             else
             {
-                byte[] Data2 = new byte[5] { 0x1F, 0x1B, 0x1F, 0x21, 0x33 }; //以CDC(COM)方式傳輸
-                SendData2Printer(Data2);
+                byte[] cdcModeCmd = new byte[5] { 0x1F, 0x1B, 0x1F, 0x21, 0x33 }; //以CDC(COM)方式傳輸
+                SendData2Printer(cdcModeCmd);
             }
-            byte[] MyByte = new byte[1] { 0x0A };        //換行
-            SendData2Printer(MyByte);
+            byte[] lineFeed = new byte[1] { 0x0A };        //換行
+            SendData2Printer(lineFeed);
             EndPrinter();
         }
         #endregion
@@ -314,9 +313,7 @@ namespace QuaveZa
         private void btPageSet_Click(object sender, EventArgs e)
         {
             StartPrinter();
-            string mSetCmd;
-            mSetCmd = GP2120_Page_Set();
-            SendData2Printer(mSetCmd);
+            SendData2Printer(GP2120_Page_Set());
             EndPrinter();
         }
 
@@ -332,15 +329,14 @@ namespace QuaveZa
             string GaptCmd = "";
             string speedCmd = "";
             string densCmd = "";
-            string tearCmd = "";
             string refCmd = "";
             string direCmd = "";
             string senloCmd = "";
             string backCmd = "";
-            string offsetCmd = "";
             string peelCmd = "";
+            string tearCmd = "";
 
-            string siW, siL, siW1, siL1;
+            string siW, siL, gap1, gap2;
 
             // The SIZE line is left out only when both boxes are empty. If one is filled, the
             // empty one becomes "0": width 60 with mm and no length gives "SIZE 60 mm,0 mm\n".
@@ -368,20 +364,20 @@ namespace QuaveZa
             // GAP follows the same rules as SIZE, using the same unit choice.
             if ((tbGap1.Text != "" ) || (tbGap2.Text != ""))
             {
-                siW1 = tbGap1.Text;
-                siL1 = tbGap2.Text;
+                gap1 = tbGap1.Text;
+                gap2 = tbGap2.Text;
                 if (tbGap1.Text == "")
-                    siW1 = "0";
+                    gap1 = "0";
                 if (tbGap2.Text == "")
-                    siL1 = "0";
+                    gap2 = "0";
 
                 if (rb_mm.Checked)
                 {
-                    GaptCmd = "GAP " + siW1 + " mm," + siL1 + " mm" + "\n";
+                    GaptCmd = "GAP " + gap1 + " mm," + gap2 + " mm" + "\n";
                 }
                 else
                 {
-                    GaptCmd = "GAP " + siW1 + "," + siL1 + "\n";
+                    GaptCmd = "GAP " + gap1 + "," + gap2 + "\n";
                 }
             }
 
@@ -432,21 +428,21 @@ namespace QuaveZa
             else
                 direCmd = "DIRECTION 1" + "\n";
 
-            // peelCmd carries the TEAR line and offsetCmd carries the PEEL line. Both are always
+            // tearCmd carries the TEAR line and peelCmd carries the PEEL line. Both are always
             // sent, ON or OFF.
             if (cbTear.Checked)
-                peelCmd = "SET TEAR ON" + "\n";
+                tearCmd = "SET TEAR ON" + "\n";
             else
-                peelCmd = "SET TEAR OFF" + "\n";
+                tearCmd = "SET TEAR OFF" + "\n";
 
             if (cbPeel.Checked)
-                offsetCmd = "SET PEEL ON" + "\n";
+                peelCmd = "SET PEEL ON" + "\n";
             else
-                offsetCmd = "SET PEEL OFF" + "\n";
+                peelCmd = "SET PEEL OFF" + "\n";
 
             // Output order is SIZE, GAP, SPEED, DENSITY, DIRECTION, REFERENCE, TEAR, PEEL. Any
             // part left empty simply drops out.
-            return (sizeCmd + sizeCmdTail + GaptCmd + speedCmd + densCmd + direCmd + refCmd + senloCmd + backCmd + peelCmd + offsetCmd);
+            return (sizeCmd + sizeCmdTail + GaptCmd + speedCmd + densCmd + direCmd + refCmd + senloCmd + backCmd + tearCmd + peelCmd);
         }
         #endregion
 
@@ -594,8 +590,8 @@ namespace QuaveZa
                         SendData2Printer(bs);
                         
                         // pic[2] (height + 3) later becomes the label height in mm.
-                        string[] mybmpface = new string[] { fname, (width + 8).ToString(), (heigh + 3).ToString(), ((width + 4) * 8).ToString(), ((heigh + 3) * 8).ToString() };
-                        fs.Add(mybmpface);
+                        string[] picInfo = new string[] { fname, (width + 8).ToString(), (heigh + 3).ToString(), ((width + 4) * 8).ToString(), ((heigh + 3) * 8).ToString() };
+                        fs.Add(picInfo);
 
                         //打印下载到FLASH的PCX和BMP图像
                         foreach (string[] pic in fs)
@@ -680,8 +676,8 @@ namespace QuaveZa
                         string cmd = "DOWNLOAD F,\"" + fname + "\"," + bs.Length + ",";
                         SendData2Printer(cmd);
                         SendData2Printer(bs);
-                        string[] mybmpface = new string[] { fname, (width + 4).ToString(), (height + 3).ToString(), wsW, wsH };
-                        fs.Add(mybmpface);
+                        string[] picInfo = new string[] { fname, (width + 4).ToString(), (height + 3).ToString(), wsW, wsH };
+                        fs.Add(picInfo);
                     }
                 }
                 //打印下载到FLASH的PCX和BMP图像
