@@ -109,11 +109,11 @@ namespace QuaveZa
         private void btSetIP_Click(object sender, EventArgs e)
         {
             this.btSetIP.Enabled = false;
-			byte[] m = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x50, 0x00, 0x00, 0x00, 0x00 };
+			byte[] ipCmd = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x50, 0x00, 0x00, 0x00, 0x00 };
             // The command is sent only when all four boxes hold a number from 0 to 255.
-            if (byte.TryParse(this.tbIPaddresss1.Text, out m[7]) && byte.TryParse(this.tbIPaddresss2.Text, out m[8])
-                && byte.TryParse(this.tbIPaddresss3.Text, out m[9]) && byte.TryParse(this.tbIPaddresss4.Text, out m[10]))
-                fm.externalSendData(m);
+            if (byte.TryParse(this.tbIPaddresss1.Text, out ipCmd[7]) && byte.TryParse(this.tbIPaddresss2.Text, out ipCmd[8])
+                && byte.TryParse(this.tbIPaddresss3.Text, out ipCmd[9]) && byte.TryParse(this.tbIPaddresss4.Text, out ipCmd[10]))
+                fm.externalSendData(ipCmd);
             else
                 MessageBox.Show("请输入0-255的数字");
             this.btSetIP.Enabled = true;
@@ -122,10 +122,10 @@ namespace QuaveZa
         private void btSetRoute_Click(object sender, EventArgs e)
         {
             this.btSetRoute.Enabled = false;
-			byte[] m = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x46, 0x00, 0x00, 0x00, 0x00 };
-            if (byte.TryParse(this.tbRoute1.Text, out m[7]) && byte.TryParse(this.tbRoute2.Text, out m[8])
-                && byte.TryParse(this.tbRoute3.Text, out m[9]) && byte.TryParse(this.tbRoute4.Text, out m[10]))
-                fm.externalSendData(m);
+			byte[] routeCmd = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x46, 0x00, 0x00, 0x00, 0x00 };
+            if (byte.TryParse(this.tbRoute1.Text, out routeCmd[7]) && byte.TryParse(this.tbRoute2.Text, out routeCmd[8])
+                && byte.TryParse(this.tbRoute3.Text, out routeCmd[9]) && byte.TryParse(this.tbRoute4.Text, out routeCmd[10]))
+                fm.externalSendData(routeCmd);
             else
                 MessageBox.Show("请输入0-255的数字");
             this.btSetRoute.Enabled = true;
@@ -134,10 +134,10 @@ namespace QuaveZa
         private void btSetMask_Click(object sender, EventArgs e)
         {
             this.btSetMask.Enabled = false;
-			byte[] m = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x45, 0x00, 0x00, 0x00, 0x00 };
-            if (byte.TryParse(this.Mask1.Text, out m[7]) && byte.TryParse(this.Mask2.Text, out m[8])
-                && byte.TryParse(this.Mask3.Text, out m[9]) && byte.TryParse(this.Mask4.Text, out m[10]))
-                fm.externalSendData(m);
+			byte[] maskCmd = new byte[] { 0x1f, 0x1b, 0x1f, 0x91, 0x00, 0x49, 0x45, 0x00, 0x00, 0x00, 0x00 };
+            if (byte.TryParse(this.Mask1.Text, out maskCmd[7]) && byte.TryParse(this.Mask2.Text, out maskCmd[8])
+                && byte.TryParse(this.Mask3.Text, out maskCmd[9]) && byte.TryParse(this.Mask4.Text, out maskCmd[10]))
+                fm.externalSendData(maskCmd);
             else
                 MessageBox.Show("请输入0-255的数字");
             this.btSetMask.Enabled = true;

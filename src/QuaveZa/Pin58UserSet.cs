@@ -42,7 +42,7 @@ namespace QuaveZa
             byteSend[(byteSend.Length - 2)] = (byte)(this.cbLanguageSet.SelectedIndex);
             // For this series the whole command is replaced, and the index byte written above is
             // discarded. Index 1 sends a final byte of 0x34; any other index sends 0x43.
-            if (ReceiptPrintCmd.PrinterMod_Series == 92274764)
+            if (ReceiptPrintCmd.PrinterMod_Series == (uint)ReceiptPrintCmd.Printer_Mod.PRINT58.GP_58L)
             {
                 byteSend = new byte[] { 0x1f, 0x1b, 0x1f, 0x94, 0x05, 0x06, 0x07, 0x08, 0x09, 0x01, 0x43 };
                 if (cbLanguageSet.SelectedIndex == 1)
@@ -61,11 +61,11 @@ namespace QuaveZa
 
         private void btn_FontPrintTEST_Click(object sender, EventArgs e)
         {
-            int lst = cb_FontPrintTEST.SelectedIndex;
+            int selectedIndex = cb_FontPrintTEST.SelectedIndex;
             // With no selection, nothing is sent and the button stays enabled.
-            if (lst == -1) return;
+            if (selectedIndex == -1) return;
             this.btn_FontPrintTEST.Enabled = false;
-            switch (lst)
+            switch (selectedIndex)
             {
                 case 0:
                     this.fm.externalSendData(ReceiptPrintCmd.PrintPageTest(false, false,

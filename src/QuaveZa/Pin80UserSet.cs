@@ -45,14 +45,14 @@ namespace QuaveZa
         private void btCheckMarkGo_Click(object sender, EventArgs e)
         {
             this.btCheckMarkGo.Enabled = false;
-            bool isGo = true;
-            bool isXLen = true;
+            bool isPrintPoint = true;
+            bool isForward = true;
             int len;
-            // The four offset handlers differ only in the text box read and two flags. isGo is
-            // true for the check-mark offsets and false for the cut-mark ones. isXLen is true for
-            // the Go boxes and false for the Back boxes.
+            // The four offset handlers differ only in the text box read and two flags. isPrintPoint
+            // is true for the check-mark offsets and false for the cut-mark ones. isForward is true
+            // for the Go boxes and false for the Back boxes.
             if (Int32.TryParse(this.tbCheckMarkGo.Text, out len))
-                this.fm.MarkControl(80, isGo, isXLen, len);
+                this.fm.MarkControl(80, isPrintPoint, isForward, len);
             else
                 MessageBox.Show("请输入数字");
             this.btCheckMarkGo.Enabled = true;
@@ -61,11 +61,11 @@ namespace QuaveZa
         private void btCheckMarkBack_Click(object sender, EventArgs e)
         {
             this.btCheckMarkBack.Enabled = false;
-            bool isGo = true;
-            bool isXLen = false;
+            bool isPrintPoint = true;
+            bool isForward = false;
             int len;
             if (Int32.TryParse(this.tbCheckMarkBack.Text, out len))
-                this.fm.MarkControl(80, isGo, isXLen, len);
+                this.fm.MarkControl(80, isPrintPoint, isForward, len);
             else
                 MessageBox.Show("请输入数字");
             this.btCheckMarkBack.Enabled = true;
@@ -131,11 +131,11 @@ namespace QuaveZa
         private void btCutMarkGo_Click(object sender, EventArgs e)
         {
             this.btCutMarkGo.Enabled = false;
-            bool isGo = false;
-            bool isXLen = true;
+            bool isPrintPoint = false;
+            bool isForward = true;
             int len;
             if (Int32.TryParse(this.tbCutMarkGo.Text, out len))
-                this.fm.MarkControl(80, isGo, isXLen, len);
+                this.fm.MarkControl(80, isPrintPoint, isForward, len);
             else
                 MessageBox.Show("请输入数字");
             this.btCutMarkGo.Enabled = true;
@@ -144,11 +144,11 @@ namespace QuaveZa
         private void btCutMarkBack_Click(object sender, EventArgs e)
         {
             this.btCutMarkBack.Enabled = false;
-            bool isGo = false;
-            bool isXLen = false;
+            bool isPrintPoint = false;
+            bool isForward = false;
             int len;
             if (Int32.TryParse(this.tbCutMarkBack.Text, out len))
-                this.fm.MarkControl(80, isGo, isXLen, len);
+                this.fm.MarkControl(80, isPrintPoint, isForward, len);
             else
                 MessageBox.Show("请输入数字");
             this.btCutMarkBack.Enabled = true;

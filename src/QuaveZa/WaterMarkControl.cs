@@ -263,9 +263,7 @@ namespace QuaveZa
             openDialog.InitialDirectory = Application.StartupPath + @"\user\"; ;
             openDialog.ShowReadOnly = true;
             openDialog.Multiselect = false;
-            DialogResult dr = DialogResult.None;
-            dr = openDialog.ShowDialog();
-            if (dr == DialogResult.OK)
+            if (openDialog.ShowDialog() == DialogResult.OK)
             {
                 tbx_WaterMarkFileName.Text = openDialog.FileName;
             }
@@ -276,7 +274,7 @@ namespace QuaveZa
         {
             string filename = tbx_WaterMarkFileName.Text;
 
-            byte[] mask_1 = { 0x80, 0x40, 0x20, 0x10, 0x08, 0x04, 0x02, 0x01 };
+            byte[] bitMask = { 0x80, 0x40, 0x20, 0x10, 0x08, 0x04, 0x02, 0x01 };
 
             uint width = 0, height = 0;
             byte[] imageData = new byte[0] { };
@@ -304,16 +302,12 @@ namespace QuaveZa
                 // bits stay 0.
                 for (int x = 0; x < myImage.Width; ++x)
                 {
-                    int R = 0, G = 0, B = 0;
                     for (int y = 0; y < myImage.Height; ++y)
                     {
                         Color srcPixel = pic.GetPixel(x, y);
-                        R = srcPixel.R;
-                        G = srcPixel.G;
-                        B = srcPixel.B;
-                        sum_R += R;
-                        sum_G += G;
-                        sum_B += B;
+                        sum_R += srcPixel.R;
+                        sum_G += srcPixel.G;
+                        sum_B += srcPixel.B;
                     }
                 }
                 int R_av = (int)(sum_R / size);
@@ -327,11 +321,11 @@ namespace QuaveZa
                         Color srcPixel = pic.GetPixel(x, y);
 
                         // A pixel is marked when its luminance (0.299R + 0.587G + 0.114B) is below
-                        // the average colour's luminance. mask_1 puts the leftmost pixel of each
+                        // the average colour's luminance. bitMask puts the leftmost pixel of each
                         // group of 8 in the high bit.
                         if (srcPixel.R * 0.299 + srcPixel.G * 0.587 + srcPixel.B * 0.114 <
                             R_av * 0.299 + G_av * 0.587 + B_av * 0.114)
-                            imageData[y * width / 8 + x / 8] |= mask_1[x % 8];
+                            imageData[y * width / 8 + x / 8] |= bitMask[x % 8];
                     }
                 }
                 myImage.Dispose();
@@ -369,7 +363,7 @@ namespace QuaveZa
                 else if (cbx_DownloadWaterMark.SelectedIndex == 2)
                     WaterStart = (byte)(48 - width / 8);
             }
-            byte[] byte_1 = { 0x1B, 0x40, 0x1F, 0x1B, 0x1F, 0x20, 0x10, 0x01, 0x20, 0x02 };
+            byte[] downloadHeader = { 0x1B, 0x40, 0x1F, 0x1B, 0x1F, 0x20, 0x10, 0x01, 0x20, 0x02 };
             byte[] WaterSize = new byte[4];
             // The length field is the data size plus 7, written as 4 little-endian bytes. Because
             // % binds before >>, these lines shift by 8, 16 and 24, and the byte cast keeps the
@@ -385,19 +379,19 @@ namespace QuaveZa
             WaterSpace[1] = (byte)((waterSpace / 256));
             byte[] WaterStartPos = new byte[1];
             WaterStartPos[0] = WaterStart;
-            byte[] WaterWidth = new byte[4];
+            byte[] WaterWidthHeight = new byte[4];
             // The width is sent in bytes and the height in dots, each as 2 little-endian bytes.
-            WaterWidth[0] = (byte)(width / 8 % 256);
-            WaterWidth[1] = (byte)(width / 8 / 256);
-            WaterWidth[2] = (byte)(height % 256);
-            WaterWidth[3] = (byte)(height / 256);
+            WaterWidthHeight[0] = (byte)(width / 8 % 256);
+            WaterWidthHeight[1] = (byte)(width / 8 / 256);
+            WaterWidthHeight[2] = (byte)(height % 256);
+            WaterWidthHeight[3] = (byte)(height / 256);
             // The printer reads these fields in this order, between StartPrinter and EndPrinter.
             StartPrinter();
-            SendData2Printer(byte_1);
+            SendData2Printer(downloadHeader);
             SendData2Printer(WaterSize);
             SendData2Printer(WaterSpace);
             SendData2Printer(WaterStartPos);
-            SendData2Printer(WaterWidth);
+            SendData2Printer(WaterWidthHeight);
             SendData2Printer(imageData);
             EndPrinter();
         }
@@ -420,11 +414,11 @@ namespace QuaveZa
 
         private void btn_WatermarkDensity_Click(object sender, EventArgs e)
         {
-            byte[] byte_1 = { 0x1F, 0x1B, 0x1F, 0x44, 0x04, 0x06, 0x07, 0x00, 0x0A };
+            byte[] densityCmd = { 0x1F, 0x1B, 0x1F, 0x44, 0x04, 0x06, 0x07, 0x00, 0x0A };
             // The selected density index, 0 to 8, replaces byte 7 of the command.
-            byte_1[7] = (byte)cb_WatermarkDensity.SelectedIndex;
+            densityCmd[7] = (byte)cb_WatermarkDensity.SelectedIndex;
             StartPrinter();
-            SendData2Printer(byte_1);
+            SendData2Printer(densityCmd);
             EndPrinter();
         }
     }
